@@ -1,0 +1,12 @@
+using PDFShared.Classes;
+
+namespace PDFShared
+{
+  sealed class BitnesProcessor : ProcessorBase
+  {
+    /// <summary>
+    /// This processor only runs Merge tasks.
+    /// </summary>
+    public BitnesProcessor(_Service.ProcessData processData) : base(processData, TaskSettings.Types.Merge) { }
+  }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using PDFShared.Classes;
+using PDFShared.Classes._Service;
+
+/// <summary>
+/// Runs every active split task of each profile in scope whose watched folders include the file's
+/// folder and whose filter accepts the file.
+/// </summary>
+sealed class SplitTaskProcessor : TaskBase
+{
+    public SplitTaskProcessor(ProcessData processData) : base(processData, TaskSettings.Types.Split) { }
+
+    public override void ProcessTask(TaskObjects taskObjects)
+    {
+        var pageSplitter = new PageSplitter(dje_zQL49ZKWQ3VD38R2_ejd);
+
+        foreach (var pi in dje_zQL49ZKWQ3VD38R2_ejd.GetProfilesInScope()
+            .Where(x => x.Tasks.TasksSplit.Any(y => y.Active))
+            .Where(pi => PDFShared.Classes._Service.ProcessFailureManager.Instance.GetCanApplyProfile(pi)))
+        {
+            if (dje_zQL49ZKWQ3VD38R2_ejd.ProcessType == dje_z6ZE7P67CCN_ejd.dje_zMDACR9JNKVR_ejd && pi.General.CreationTime > taskObjects.ProcessDate) continue;
+
+            if (!dje_zQL49ZKWQ3VD38R2_ejd.ProfilePaths[pi.General.Id].Any(sFolder =>
+                    sFolder.Equals(taskObjects.FolderPath, StringComparison.CurrentCultureIgnoreCase)))
+                continue;
+
+            if (dje_zPC4ZLAAMFCYR332_ejd(pi))
+            {
+                dje_zQL49ZKWQ3VD38R2_ejd.FileWasIgnored = true;
+                continue;
+            }
+
+            string error;
+            taskObjects.Profile = pi;
+
+            // A rejection without an error message still registers the profile for subsequent
+            // operations; a rejection with an error falls through to splitting.
+            if (!taskObjects.Profile.Filter.IsValidFile(taskObjects.PDFInfo, out error, out _) && string.IsNullOrEmpty(error))
+            {
+                dje_zQL49ZKWQ3VD38R2_ejd.AddToProfilesWithSubsequentOperations(taskObjects.Profile);
+                continue;
+            }
+
+            foreach (var pt in pi.Tasks.TasksSplit.Where(x => x.Active))
+            {
+                var executionManager = new ExecutionManagerForSplitting(pi, pt.ExecutionManager);
+                bool allSucceeded = true;
+
+                taskObjects.Task = pt;
+
+                var splits = pageSplitter.dje_zUVEF2E7F_ejd(taskObjects, out string splitError);
+
+                if (!string.IsNullOrEmpty(splitError))
+                {
+                    var taskData = new TaskDataSplit() { ProcessStatus = TaskData.TaskProcessStatus.Error, ErrorMessage = splitError};
+                    dje_zQL49ZKWQ3VD38R2_ejd.AfterTaskFinished(taskObjects, taskData);
+                    // A split error ends this profile's remaining split tasks, not just this one.
+                    break;
+                }
+
+                foreach (var (batchIndex, bookmarkTitle, content) in splits)
+                {
+                    var taskData = new TaskDataSplit
+                    {
+                        BatchIndex = batchIndex,
+                        BookmarkTitle = bookmarkTitle,
+                        Content = content
+                    };
+
+                    // Each part is handed on one at a time, and its status is read back from
+                    // taskData afterwards.
+                    dje_z99LQCLLERRL8V7Z_ejd(taskObjects, taskData);
+
+                    // Only with this option are destinations collected, and any failed part blocks
+                    // the follow-up run.
+                    if (pt.ExecutionManager.SplittingOption == ExecutionManager.SplittingOptions.TargetParentFoldersAfterCompletion)
+                    {
+                        if (taskData.ProcessStatus == TaskData.TaskProcessStatus.Success)
+                            executionManager.AddPath(taskData.Destination);
+                        else
+                            allSucceeded = false;
+                    }
+                }
+
+                // Non-short-circuit & evaluates both operands, but the result equals && since
+                // allSucceeded is a plain bool.
+                if (pt.ExecutionManager.SplittingOption == ExecutionManager.SplittingOptions
+                            .TargetParentFoldersAfterCompletion &
+                    allSucceeded)
+                    executionManager.SubsequentlyRunExecutionManager(dje_zQL49ZKWQ3VD38R2_ejd, taskObjects);
+            }
+
+            // Stops checking later profiles only if this profile actually processed the file.
+            if (pi.General.StopProcessingAfterApplying && dje_zQL49ZKWQ3VD38R2_ejd.GetFileHasBeenProcessedByProfile(pi.General.Id)) break;
+        }
+    }
+}
