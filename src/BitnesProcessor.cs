@@ -7,6 +7,6 @@ namespace PDFShared
     /// <summary>
     /// This processor only runs Merge tasks.
     /// </summary>
-    public BitnesProcessor(_Service.ProcessData processData) : base(processData, TaskSettings.Types.Merge) { }
+    public BitnesProcessor(Classes._Service.ProcessData processData) : base(processData, TaskSettings.Types.Merge) { }
   }
 }

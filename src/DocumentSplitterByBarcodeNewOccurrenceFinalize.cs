@@ -1,6 +1,6 @@
 using Patagames.Pdf.Net;
 using PDFShared.Classes;
-using PDFShared.Classes.SplittingSettings;
+using static PDFShared.Classes.SplittingSettings;
 using PDFShared.Classes._Data;
 using System;
 using System.Collections.Generic;

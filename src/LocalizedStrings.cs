@@ -1,6 +1,6 @@
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
 [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal sealed class LocalizedStrings {
+internal sealed partial class LocalizedStrings {
     
     private static global::System.Resources.ResourceManager resourceManager;
     

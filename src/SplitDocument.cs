@@ -14,8 +14,8 @@ namespace PDFShared
   /// </summary>
   sealed class SplitDocument
   {
-    private readonly _Service.ProcessData _processData;
-    public SplitDocument(_Service.ProcessData processData)
+    private readonly Classes._Service.ProcessData _processData;
+    public SplitDocument(Classes._Service.ProcessData processData)
     {
       this._processData = processData;
     }

@@ -1,5 +1,5 @@
 using Patagames.Pdf.Net;
-using PDFFormsProvider;
+using static PDFShared.Classes.PDFFormsProvider;
 using PDFShared.Classes;
 using PDFShared.Classes._Data;
 using System;

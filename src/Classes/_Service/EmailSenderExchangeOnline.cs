@@ -128,7 +128,7 @@ namespace PDFShared.Classes._Service
                 {
                     attachment.ContentDisposition.FileName = attachment.ContentType.Name;
 
-                    if (attachment.ContentType.Parameters.TryGetValue("name", out var contentTypeNameParameter))
+                    if (attachment.ContentType.Parameters.TryGetValue("name", out MimeKit.Parameter contentTypeNameParameter))
                     {
                         contentTypeNameParameter.EncodingMethod = ParameterEncodingMethod.Rfc2047;
                     }
@@ -176,7 +176,7 @@ namespace PDFShared.Classes._Service
                 {
                     attachment.ContentDisposition.FileName = attachment.ContentType.Name;
 
-                    if (attachment.ContentType.Parameters.TryGetValue("name", out var contentTypeNameParameter))
+                    if (attachment.ContentType.Parameters.TryGetValue("name", out MimeKit.Parameter contentTypeNameParameter))
                     {
                         contentTypeNameParameter.EncodingMethod = ParameterEncodingMethod.Rfc2047;
                     }
@@ -348,7 +348,7 @@ namespace PDFShared.Classes._Service
                 {
                     attachment.ContentDisposition.FileName = attachment.ContentType.Name;
 
-                    if (attachment.ContentType.Parameters.TryGetValue("name", out var contentTypeNameParameter))
+                    if (attachment.ContentType.Parameters.TryGetValue("name", out MimeKit.Parameter contentTypeNameParameter))
                     {
                         contentTypeNameParameter.EncodingMethod = ParameterEncodingMethod.Rfc2047;
                     }

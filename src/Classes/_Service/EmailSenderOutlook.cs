@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using FileEncryptor = PDFShared.Classes._Service.FileEncryptorFolder.FileEncryptor;
+using FileEncryptor = PDFShared.Classes.FileEncryptor;
 
 namespace PDFShared.Classes._Service
 {

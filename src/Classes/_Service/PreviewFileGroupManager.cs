@@ -1,5 +1,4 @@
-using DataExtractionRule;
-using Filter;
+using static PDFShared.Classes.Filter;
 using PDFShared.Classes._Data;
 using PDFShared.Extensions;
 using System;

@@ -10,7 +10,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using PDFShared.Classes._Data; 
-using static PDFShared.Classes._Service._Task.TaskSettings;
+using static PDFShared.Classes.TaskSettings;
 using File = System.IO.File;
 using Patagames.Pdf.Enums;
 using PDFShared.Helpers;
