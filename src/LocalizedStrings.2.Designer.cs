@@ -72,7 +72,7 @@ internal sealed partial class LocalizedStrings {
         return GetResourceManager().GetString(ResourceKeys.GetKey(424409810), resourceCulture);
     }
 
-    internal static string Print() {
+    internal static string Print424409852() {
         return GetResourceManager().GetString(ResourceKeys.GetKey(424409852), resourceCulture);
     }
 

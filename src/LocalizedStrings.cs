@@ -20,6 +20,10 @@ internal sealed partial class LocalizedStrings {
         return resourceManager;
     }
     
+    internal static global::System.Resources.ResourceManager ResourceManager => GetResourceManager();
+    
+    internal static global::System.Resources.ResourceManager dje_zWM45CFDXGRLJECZ_ejd() => GetResourceManager();
+    
     /// <summary>
     ///   Returns the culture that overrides the current thread's CurrentUICulture
     ///   for all resource lookups using this strongly typed resource class.

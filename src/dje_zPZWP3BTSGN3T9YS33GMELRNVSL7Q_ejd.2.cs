@@ -1,3 +1,4 @@
+namespace PDFShared {
 internal sealed partial class dje_zPZWP3BTSGN3T9YS33GMELRNVSL7Q_ejd {
     /// <summary>
     /// Each accessor passes its own number, the same one that ends its name, to dje_zWCQKU7UL_ejd
@@ -99,4 +100,5 @@ internal sealed partial class dje_zPZWP3BTSGN3T9YS33GMELRNVSL7Q_ejd {
     internal static string ResourceText599496944() { return dje_zU3VTSHCBRBA69DQ_ejd().GetString(dje_zPT5GNZWPXK5NV94FF84A4A878N9NSGT4EX_ejd.dje_zWCQKU7UL_ejd(599496944), dje_zEYBERKKG53BU3NA_ejd); }
     internal static string ResourceText599496896() { return dje_zU3VTSHCBRBA69DQ_ejd().GetString(dje_zPT5GNZWPXK5NV94FF84A4A878N9NSGT4EX_ejd.dje_zWCQKU7UL_ejd(599496896), dje_zEYBERKKG53BU3NA_ejd); }
     internal static string ResourceText599496917() { return dje_zU3VTSHCBRBA69DQ_ejd().GetString(dje_zPT5GNZWPXK5NV94FF84A4A878N9NSGT4EX_ejd.dje_zWCQKU7UL_ejd(599496917), dje_zEYBERKKG53BU3NA_ejd); }
+}
 }

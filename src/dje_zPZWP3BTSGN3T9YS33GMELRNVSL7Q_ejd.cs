@@ -3,6 +3,29 @@ namespace PDFShared {
     ///   Strongly-typed string resources.
     /// </summary>
     internal sealed partial class dje_zPZWP3BTSGN3T9YS33GMELRNVSL7Q_ejd {
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo dje_zEYBERKKG53BU3NA_ejd;
+        
+        internal static global::System.Resources.ResourceManager dje_zU3VTSHCBRBA69DQ_ejd() {
+            if (object.ReferenceEquals(resourceMan, null)) {
+                resourceMan = new global::System.Resources.ResourceManager("PDFShared.dje_zPZWP3BTSGN3T9YS33GMELRNVSL7Q_ejd", typeof(dje_zPZWP3BTSGN3T9YS33GMELRNVSL7Q_ejd).Assembly);
+            }
+            return resourceMan;
+        }
+        
+        internal static string dje_z2395V6E8MEXXXQ52MPSG7W4RRMVUSFHUDA_ejd() {
+            return dje_zU3VTSHCBRBA69DQ_ejd().GetString("dje_z2395V6E8MEXXXQ52MPSG7W4RRMVUSFHUDA_ejd", dje_zEYBERKKG53BU3NA_ejd);
+        }
+        
+        internal static string dje_zHW8LNW4SL2WAWS8JS9KGF_ejd() {
+            return dje_zU3VTSHCBRBA69DQ_ejd().GetString("dje_zHW8LNW4SL2WAWS8JS9KGF_ejd", dje_zEYBERKKG53BU3NA_ejd);
+        }
+        
+        internal static string dje_zWBDHY8P43D4GTCLHHA7KE_ejd() {
+            return dje_zU3VTSHCBRBA69DQ_ejd().GetString("dje_zWBDHY8P43D4GTCLHHA7KE_ejd", dje_zEYBERKKG53BU3NA_ejd);
+        }
+        
 
         /// <summary>
         /// Each accessor follows one pattern: the integer goes through dje_zWCQKU7UL_ejd to produce

@@ -94,6 +94,14 @@ namespace PDFShared.Classes
 		}
 
 		/// <summary>
+		/// The text of the key in the user's language; a key without a text is given back as it is.
+		/// </summary>
+		public static string Translate(string key)
+		{
+			return LocRes.GetString(key) ?? key;
+		}
+
+		/// <summary>
 		/// Pass the process name without ".exe". Only processes in the caller's session are
 		/// counted, so other users on the same machine are ignored. The count includes the calling
 		/// process when it has that name.

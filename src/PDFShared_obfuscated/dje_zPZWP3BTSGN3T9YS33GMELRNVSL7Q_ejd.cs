@@ -1,4 +1,4 @@
-namespace PDFShared_obfuscated
+namespace PDFShared
 {
     internal sealed partial class dje_zPZWP3BTSGN3T9YS33GMELRNVSL7Q_ejd
     {

@@ -1,6 +1,10 @@
 namespace PDFShared.Properties {
     internal sealed partial class Resources {
         
+        private static global::System.Resources.ResourceManager dje_zU3VTSHCBRBA69DQ_ejd() => ResourceManager;
+        
+        private static global::System.Globalization.CultureInfo dje_zEYBERKKG53BU3NA_ejd => resourceCulture;
+        
         internal static string IgnoreButtonTextDefaults() {
             return dje_zU3VTSHCBRBA69DQ_ejd().GetString("dje_zFC8R7L2NF8YNCLZ_ejd", dje_zEYBERKKG53BU3NA_ejd);
         }

@@ -1,4 +1,4 @@
-namespace PDFShared.Resources {
+namespace PDFShared {
     internal sealed partial class Resources {
 		
 		internal static string FAXLED {

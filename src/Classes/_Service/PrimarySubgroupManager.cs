@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using PDFShared.Properties;
 using PDFShared.Classes._Data;
 using PDFShared.Controls._DataExtractionResult;
 

@@ -9,6 +9,18 @@ namespace PDFShared.My.Resources {
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
     internal sealed partial class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo dje_zEYBERKKG53BU3NA_ejd;
+        
+        internal static global::System.Resources.ResourceManager dje_zU3VTSHCBRBA69DQ_ejd() {
+            if (object.ReferenceEquals(resourceMan, null)) {
+                resourceMan = new global::System.Resources.ResourceManager("PDFShared.My.Resources.Resources", typeof(Resources).Assembly);
+            }
+            return resourceMan;
+        }
+        
 
         /// <summary>
         ///   Looks up a localized resource of type System.String.
