@@ -68,3 +68,11 @@ namespace Patagames.Pdf.Net
         public int PageIndex { get; }
     }
 }
+
+namespace Patagames.Pdf.Net.Actions
+{
+    // Some files import this namespace of the SDK but use none of its types; this keeps the namespace in being.
+    internal static class NamespaceHolder
+    {
+    }
+}
