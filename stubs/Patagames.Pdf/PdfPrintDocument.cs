@@ -79,7 +79,8 @@ namespace Patagames.Pdf.Net.Controls.WinForms
                 x += (area.Width - width) / 2;
                 y += (area.Height - height) / 2;
             }
-            int dpi = e.PageSettings.PrinterResolution.X > 0 ? Math.Min(e.PageSettings.PrinterResolution.X, 300) : 300;
+            // The page is rendered at the device's resolution, at most 300 dpi.
+            int dpi = (int)Math.Min(300f, Math.Max(96f, e.Graphics.DpiX));
             int pixelWidth = Math.Max(1, (int)(width * dpi / 100)), pixelHeight = Math.Max(1, (int)(height * dpi / 100));
             using (PdfBitmap bitmap = new PdfBitmap(pixelWidth, pixelHeight, false))
             {
