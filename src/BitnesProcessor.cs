@@ -2,7 +2,7 @@ using PDFShared.Classes;
 
 namespace PDFShared
 {
-  sealed class BitnesProcessor : ProcessorBase
+  sealed class BitnesProcessor : Classes._Service.TaskOperator
   {
     /// <summary>
     /// This processor only runs Merge tasks.

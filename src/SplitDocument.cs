@@ -22,7 +22,7 @@ namespace PDFShared
 
     //In a 3-tuple list, the first item is the index of the new document, the second the corresponding bookmark title if any.
     //The third item is the byte representation of the new document
-    public List<(int index, string fileName, byte[] newDocumentBytes)> Process(_Service.TaskObjects current, out string message)
+    public List<(int index, string fileName, byte[] newDocumentBytes)> Process(Classes._Service.TaskObjects current, out string message)
     {
       message = string.Empty;
       var newDocumentsListWithFileNames = new List<(int index, string fileName, byte[] newDocumentBytes)>();
@@ -128,7 +128,7 @@ namespace PDFShared
     /// Builds one PDF per batch and returns its bytes; batches that end up with no pages are
     /// skipped without taking a file index.
     /// </summary>
-    private  List<(int index, string fileName, byte[] newDocumentBytes)> CreateDocumentsWithFileNames(_Service.TaskObjects current , 
+    private  List<(int index, string fileName, byte[] newDocumentBytes)> CreateDocumentsWithFileNames(Classes._Service.TaskObjects current , 
       SplittingSettings settings, PdfDocument document, List<(int bookmarkPageIndex, string title)> bookmarkPages, List<List<int>> batches)
     {
       var newDocumentsListWithFileNames = new List<(int index, string fileName, byte[] newDocumentBytes)>();
@@ -137,7 +137,7 @@ namespace PDFShared
       foreach (var indices in batches)
       {
         PdfDocument newDocument;
-        if (settings.SourceForNewDocuments == SplittingSettings.SourcesForNewDocuments.CurrentDocument)
+        if (settings.SourceForNewDocuments == SplittingSettings.SourcesForNewDocuments.EmptyDocument)
         {
           newDocument = PdfDocument.CreateNew(null);
           // ImportPages takes a one-based page list, so the indices 0,2,5 become "1,3,5".

@@ -7,27 +7,27 @@ using PDFShared.Classes._Service;
 /// Runs every active split task of each profile in scope whose watched folders include the file's
 /// folder and whose filter accepts the file.
 /// </summary>
-sealed class SplitTaskProcessor : TaskBase
+sealed class SplitTaskProcessor : TaskOperator
 {
     public SplitTaskProcessor(ProcessData processData) : base(processData, TaskSettings.Types.Split) { }
 
-    public override void ProcessTask(TaskObjects taskObjects)
+    public override void PerformTask(TaskObjects taskObjects)
     {
-        var pageSplitter = new PageSplitter(dje_zQL49ZKWQ3VD38R2_ejd);
+        var pageSplitter = new PDFShared.SplitDocument(processData);
 
-        foreach (var pi in dje_zQL49ZKWQ3VD38R2_ejd.GetProfilesInScope()
+        foreach (var pi in processData.GetProfilesInScope()
             .Where(x => x.Tasks.TasksSplit.Any(y => y.Active))
             .Where(pi => PDFShared.Classes._Service.ProcessFailureManager.Instance.GetCanApplyProfile(pi)))
         {
-            if (dje_zQL49ZKWQ3VD38R2_ejd.ProcessType == dje_z6ZE7P67CCN_ejd.dje_zMDACR9JNKVR_ejd && pi.General.CreationTime > taskObjects.ProcessDate) continue;
+            if (processData.ProcessType == ProcessedItem.ItemProcessType.Subsequent && pi.General.CreationTime > taskObjects.ProcessDate) continue;
 
-            if (!dje_zQL49ZKWQ3VD38R2_ejd.ProfilePaths[pi.General.Id].Any(sFolder =>
+            if (!processData.ProfilePaths[pi.General.Id].Any(sFolder =>
                     sFolder.Equals(taskObjects.FolderPath, StringComparison.CurrentCultureIgnoreCase)))
                 continue;
 
-            if (dje_zPC4ZLAAMFCYR332_ejd(pi))
+            if (ShouldSkipProfile(pi))
             {
-                dje_zQL49ZKWQ3VD38R2_ejd.FileWasIgnored = true;
+                processData.FileWasIgnored = true;
                 continue;
             }
 
@@ -38,7 +38,7 @@ sealed class SplitTaskProcessor : TaskBase
             // operations; a rejection with an error falls through to splitting.
             if (!taskObjects.Profile.Filter.IsValidFile(taskObjects.PDFInfo, out error, out _) && string.IsNullOrEmpty(error))
             {
-                dje_zQL49ZKWQ3VD38R2_ejd.AddToProfilesWithSubsequentOperations(taskObjects.Profile);
+                processData.AddToProfilesWithSubsequentOperations(taskObjects.Profile);
                 continue;
             }
 
@@ -49,12 +49,12 @@ sealed class SplitTaskProcessor : TaskBase
 
                 taskObjects.Task = pt;
 
-                var splits = pageSplitter.dje_zUVEF2E7F_ejd(taskObjects, out string splitError);
+                var splits = pageSplitter.Process(taskObjects, out string splitError);
 
                 if (!string.IsNullOrEmpty(splitError))
                 {
                     var taskData = new TaskDataSplit() { ProcessStatus = TaskData.TaskProcessStatus.Error, ErrorMessage = splitError};
-                    dje_zQL49ZKWQ3VD38R2_ejd.AfterTaskFinished(taskObjects, taskData);
+                    processData.AfterTaskFinished(taskObjects, taskData);
                     // A split error ends this profile's remaining split tasks, not just this one.
                     break;
                 }
@@ -70,7 +70,7 @@ sealed class SplitTaskProcessor : TaskBase
 
                     // Each part is handed on one at a time, and its status is read back from
                     // taskData afterwards.
-                    dje_z99LQCLLERRL8V7Z_ejd(taskObjects, taskData);
+                    PerformTask(taskObjects, taskData);
 
                     // Only with this option are destinations collected, and any failed part blocks
                     // the follow-up run.
@@ -88,11 +88,11 @@ sealed class SplitTaskProcessor : TaskBase
                 if (pt.ExecutionManager.SplittingOption == ExecutionManager.SplittingOptions
                             .TargetParentFoldersAfterCompletion &
                     allSucceeded)
-                    executionManager.SubsequentlyRunExecutionManager(dje_zQL49ZKWQ3VD38R2_ejd, taskObjects);
+                    executionManager.SubsequentlyRunExecutionManager(processData, taskObjects);
             }
 
             // Stops checking later profiles only if this profile actually processed the file.
-            if (pi.General.StopProcessingAfterApplying && dje_zQL49ZKWQ3VD38R2_ejd.GetFileHasBeenProcessedByProfile(pi.General.Id)) break;
+            if (pi.General.StopProcessingAfterApplying && processData.GetFileHasBeenProcessedByProfile(pi.General.Id)) break;
         }
     }
 }

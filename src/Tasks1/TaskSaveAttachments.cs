@@ -14,11 +14,11 @@ namespace PDFShared.Tasks1
         /// <summary>
         /// Extracts attachments from a PDF file.
         /// </summary>
-        internal sealed class TaskSaveAttachments : BaseTask
+        internal sealed class TaskSaveAttachments : TaskOperator
         {
             public TaskSaveAttachments(ProcessData processData) : base(processData, TaskSettings.Types.SaveAttachments) { }
 
-            public override void ExecuteTask(TaskObjects taskObject)
+            public override void PerformTask(TaskObjects taskObject)
             {
                 var to = taskObject;
 
@@ -26,16 +26,16 @@ namespace PDFShared.Tasks1
 
                 // Attachments are extracted once, up front, and only when some profile in scope
                 // has an active save-attachments task; otherwise every profile sees an empty list.
-                var canOnlyRenameFile = ProcessData.GetProfilesInScope().Any(x => fileWasRenamedAlready(x));
+                var canOnlyRenameFile = processData.GetProfilesInScope().Any(x => fileWasRenamedAlready(x));
 
                 var fileAttachments = canOnlyRenameFile ? GetAttachments(to) : new List<(string attachmentName, byte[] content)>();
 
-                foreach (var profile in ProcessData.GetProfilesInScope().Where(x => ProcessFailureManager.Instance.GetCanApplyProfile(x)))
+                foreach (var profile in processData.GetProfilesInScope().Where(x => ProcessFailureManager.Instance.GetCanApplyProfile(x)))
                 {
                     // A profile that stops processing after applying and has already succeeded on
                     // this file ends the whole task, unless it still has an active
                     // save-attachments task of its own.
-                    if (profile.General.StopProcessingAfterApplying && ProcessData.GetFileHasBeenProcessedByProfile(profile.General.Id) && ProcessData.GetCurrentProcessedItemsAsList().Any(x => x.ProfileId == profile.General.Id && x.GetProcessStatus() == TaskData.TaskProcessStatus.Success))
+                    if (profile.General.StopProcessingAfterApplying && processData.GetFileHasBeenProcessedByProfile(profile.General.Id) && processData.GetCurrentProcessedItemsAsList().Any(x => x.ProfileId == profile.General.Id && x.GetProcessStatus() == TaskData.TaskProcessStatus.Success))
                     {
                         if (!profile.Tasks.TasksSaveAttachments.Any(x => x.Active))
                             return;
@@ -45,14 +45,14 @@ namespace PDFShared.Tasks1
                     {
                         // During the initial read, a profile created after the file's process date
                         // is skipped.
-                        if (ProcessData.ProcessType == ProcessType.InitialRead && profile.General.CreationTime > to.ProcessDate)
+                        if (processData.ProcessType == ProcessedItem.ItemProcessType.Subsequent && profile.General.CreationTime > to.ProcessDate)
                             continue;
 
-                        if (ProcessData.ProfilePaths[profile.General.Id].Any(x => x.Equals(to.FolderPath, StringComparison.CurrentCultureIgnoreCase)))
+                        if (processData.ProfilePaths[profile.General.Id].Any(x => x.Equals(to.FolderPath, StringComparison.CurrentCultureIgnoreCase)))
                         {
-                            if (GetProfileIsExcludedByLaterProfile(profile))
+                            if (ShouldSkipProfile(profile))
                             {
-                                ProcessData.FileWasIgnored = true;
+                                processData.FileWasIgnored = true;
                                 continue;
                             }
 
@@ -62,7 +62,7 @@ namespace PDFShared.Tasks1
                             // later operations for this profile rather than skipped outright.
                             if (!to.Profile.Filter.IsValidFile(to.PDFInfo, out var reason, out _) && System.String.IsNullOrEmpty(reason))
                             {
-                                ProcessData.AddToProfilesWithSubsequentOperations(to.Profile);
+                                processData.AddToProfilesWithSubsequentOperations(to.Profile);
                                 continue;
                             }
 
@@ -77,14 +77,14 @@ namespace PDFShared.Tasks1
                                 foreach (var fa in fileAttachments.Where(x => task.AttachmentManager.GetIsValid(x.attachmentName)))
                                 {
                                     var temp = new TaskDataSaveAttachments() {AttachmentName = fa.attachmentName, Content = fa.content};
-                                    ProcessTask(to, temp);
+                                    PerformTask(to, temp);
                                 }
                             }
 
                             // Checked again after processing so that a successful
                             // stop-after-applying profile prevents later profiles from handling
                             // the same file.
-                            if (profile.General.StopProcessingAfterApplying && ProcessData.GetFileHasBeenProcessedByProfile(profile.General.Id) && ProcessData.GetCurrentProcessedItemsAsList().Any(x => x.ProfileId == profile.General.Id && x.GetProcessStatus() == TaskData.TaskProcessStatus.Success))
+                            if (profile.General.StopProcessingAfterApplying && processData.GetFileHasBeenProcessedByProfile(profile.General.Id) && processData.GetCurrentProcessedItemsAsList().Any(x => x.ProfileId == profile.General.Id && x.GetProcessStatus() == TaskData.TaskProcessStatus.Success))
                                 return;
                         }
                     }

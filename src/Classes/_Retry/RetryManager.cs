@@ -92,6 +92,7 @@ namespace PDFShared.Classes._Retry
             var taskOrder = new List<TaskSettings.Types>
             {
                 TaskSettings.Types.ChangePassword,
+                TaskSettings.Types.ChangeFileProtection,
                 TaskSettings.Types.Print,
                 TaskSettings.Types.Rename,
                 TaskSettings.Types.Copy,

@@ -129,7 +129,7 @@ namespace PDFShared.Classes._Service
 			switch (GetGroupingStatusNonBlocking(processData, pdfInfo, startTime, out errorMsg, out Profile errorProfile))
 			{
 				case GroupingStatus.Postponed:
-					if (processData.ProcessType == ProcessedItem.ItemProcessType.Standard ||
+					if (processData.ProcessType == ProcessedItem.ItemProcessType.Regular ||
 						processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
 					{
 						groupingStatus = GroupingStatus.Postponed;

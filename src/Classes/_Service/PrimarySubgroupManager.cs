@@ -287,7 +287,7 @@ namespace PDFShared.Classes._Service
         {
             if (_profile.FileGroup.IncludeAlreadyKnownFiles)
             {
-                if (_processData.ProcessType == ProcessedItem.ItemProcessType.Unknown || _processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
+                if (_processData.ProcessType == ProcessedItem.ItemProcessType.Regular || _processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
                 {
                     //Already known files will have been checked again
                     return false;
@@ -295,7 +295,7 @@ namespace PDFShared.Classes._Service
                 return _processData.KnownPrimarySubgroupFiles.Contains(file.FullName);
             }
             // KnownFiles are not to be included
-            if (_processData.ProcessType == ProcessedItem.ItemProcessType.Unknown || _processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
+            if (_processData.ProcessType == ProcessedItem.ItemProcessType.Regular || _processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
             {
                 //Already known files will have been checked again
                 return PDFInfos.Instance.GetContainsKey(file.FullName, file.Length, file.LastWriteTimeUtc);
