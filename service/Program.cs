@@ -8,8 +8,13 @@ namespace PDFService
     /// The program's start: watches the profiles' folders and processes the PDFs found, pass after pass,
     /// until SIGINT or SIGTERM.
     /// </summary>
-    internal static class Program
+    internal static partial class Program
     {
+        /// <summary>
+        /// One pass over the profiles' folders (Loop.cs); sets the time to wait before the next.
+        /// </summary>
+        static partial void RunPass(ref TimeSpan checkInterval);
+
         private static int Main(string[] args)
         {
             bool once = Array.IndexOf(args, "--once") >= 0;
@@ -17,11 +22,12 @@ namespace PDFService
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
             Console.WriteLine("PDF service started");
+            var checkInterval = TimeSpan.FromSeconds(10);
             do
             {
-                // The passes over the profiles' folders join here as the pipeline lands.
+                RunPass(ref checkInterval);
             }
-            while (!once && !stop.WaitOne(TimeSpan.FromSeconds(10)));
+            while (!once && !stop.WaitOne(checkInterval));
             Console.WriteLine("PDF service stopped");
             return 0;
         }
