@@ -5,7 +5,6 @@ using System.Linq;
 using Patagames.Pdf.Enums;
 using Patagames.Pdf.Net;
 using PDFShared.Classes;
-using PDFShared.Extensions;
 
 namespace PDFShared
 {

@@ -1,7 +1,6 @@
 using PDFShared.Classes._Profile;
 using PDFShared.Classes._Service;
 using static PDFShared.Classes._Service.ProcessData;
-using PDFShared.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,8 +1,5 @@
-using FlexCel.Report;
 using PDFShared.Classes._Data;
-using PDFShared.Classes._Misc;
 using PDFShared.Classes._Options;
-using PDFShared.Classes._UI;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -727,7 +724,7 @@ namespace PDFShared.Classes._Service
 					// file's. For example, with a limit of 60, files created 45 s apart pass and
 					// files 90 s apart do not.
 					if (string.IsNullOrEmpty(errorMsg) &&
-						(secondarySubgroup.CreationDateDeviation != SecondarySubgroup.CreationDateDeviationOptions.AllowSmallDeviation ||
+						(secondarySubgroup.CreationDateDeviation != FileGroup.CreationDateDeviations.Limited ||
 						Math.Abs((_primaryFileCreationTime - File.GetCreationTimeUtc(filePathAndDateLastModified.Path)).TotalSeconds) <= secondarySubgroup.MaxCreationDateDeviation) &&
 						profile.Filter.IsValidFile(pdfInfo, out errorMsg, out _) &&
 						new DataExtractionManager().TryGetDataExtractionResults(profile, pdfInfo, out List<DataExtractionResult> results, out errorMsg))

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using PDFShared.Classes._Data;
-using PDFShared.Controls._DataExtractionResult;
 
 namespace PDFShared.Classes._Service
 {
@@ -311,7 +310,7 @@ namespace PDFShared.Classes._Service
         {
             // Same window rule as the secondary check, measured against the first PDF's creation
             // time.
-            if (_profile.FileGroup.CreationDateDeviation != PrimarySubgroup.CreationDateDeviationOccurence.NoCheck)
+            if (_profile.FileGroup.CreationDateDeviation != FileGroup.CreationDateDeviations.Unlimited)
             {
                 return Math.Abs((_primaryCreationTimeUtc - File.GetCreationTimeUtc(filePath)).TotalSeconds) <= _profile.FileGroup.MaxCreationDateDeviation;
             }
