@@ -22,11 +22,13 @@ namespace Stubs
         }
 
         /// <summary>
-        /// Writes the message as a new .eml file and returns its path.
+        /// Writes the message as a new .eml file, into the given subfolder if one is named, and
+        /// returns its path.
         /// </summary>
-        public static string Write(MimeMessage message)
+        public static string Write(MimeMessage message, string subfolder = null)
         {
-            var filePath = Path.Combine(GetPath(), $"{DateTime.Now:yyyyMMdd-HHmmss-fff}-{Guid.NewGuid():N}.eml");
+            var folder = subfolder == null ? GetPath() : Directory.CreateDirectory(Path.Combine(GetPath(), subfolder)).FullName;
+            var filePath = Path.Combine(folder, $"{DateTime.Now:yyyyMMdd-HHmmss-fff}-{Guid.NewGuid():N}.eml");
             message.WriteTo(filePath);
             return filePath;
         }
