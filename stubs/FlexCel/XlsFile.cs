@@ -18,7 +18,8 @@ namespace FlexCel.XlsAdapter
                 while (reader.Read())
                 {
                     var row = new object[reader.FieldCount];
-                    reader.GetValues(row);
+                    for (var col = 0; col < row.Length; col++)
+                        row[col] = reader.GetValue(col);
                     _rows.Add(row);
                 }
             }
