@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Exchange.WebServices.Autodiscover;
 using Microsoft.Exchange.WebServices.Data;
 using Newtonsoft.Json;
 
