@@ -86,12 +86,81 @@ namespace IronOcr
         }
 
         /// <summary>
-        /// Tesseract finds skewed text lines itself in its layout analysis, so the pages are left as
-        /// they are.
+        /// Straightens every page: the skew is the angle, in half degrees up to maxRotationAngle
+        /// either way, at which the dark pixels fall into the sharpest rows; the page is turned back
+        /// by it onto white.
         /// </summary>
         public OcrInput Deskew(int maxRotationAngle = 15)
         {
+            foreach (var page in Pages)
+            {
+                Bitmap result;
+                using (var source = new Bitmap(page))
+                {
+                    var angle = GetSkewAngle(source, maxRotationAngle);
+                    if (angle == 0)
+                        continue;
+
+                    result = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
+                    using (var graphics = Graphics.FromImage(result))
+                    {
+                        graphics.Clear(Color.White);
+                        graphics.TranslateTransform(source.Width / 2f, source.Height / 2f);
+                        graphics.RotateTransform(-angle);
+                        graphics.TranslateTransform(-source.Width / 2f, -source.Height / 2f);
+                        graphics.DrawImage(source, 0, 0, source.Width, source.Height);
+                    }
+                }
+                using (result)
+                    result.Save(page, ImageFormat.Png);
+            }
             return this;
+        }
+
+        private static float GetSkewAngle(Bitmap source, int maxRotationAngle)
+        {
+            // The angle is measured on a copy at most 800 pixels wide.
+            var scale = Math.Min(1f, 800f / source.Width);
+            var width = Math.Max(1, (int)(source.Width * scale));
+            var height = Math.Max(1, (int)(source.Height * scale));
+            var dark = new List<Point>();
+            using (var small = new Bitmap(width, height, PixelFormat.Format32bppArgb))
+            {
+                using (var graphics = Graphics.FromImage(small))
+                {
+                    graphics.Clear(Color.White);
+                    graphics.DrawImage(source, 0, 0, width, height);
+                }
+                var data = small.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                var pixels = new byte[data.Stride * height];
+                Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+                small.UnlockBits(data);
+                for (var y = 0; y < height; y++)
+                    for (var x = 0; x < width; x++)
+                    {
+                        var i = y * data.Stride + x * 4;
+                        if (pixels[i] + pixels[i + 1] + pixels[i + 2] < 3 * 128)
+                            dark.Add(new Point(x, y));
+                    }
+            }
+
+            var bestAngle = 0f;
+            var bestScore = -1d;
+            for (var step = -2 * maxRotationAngle; step <= 2 * maxRotationAngle; step++)
+            {
+                var radians = step / 2d * Math.PI / 180;
+                var rows = new int[width + height + 1];
+                foreach (var point in dark)
+                    rows[(int)(point.Y * Math.Cos(radians) - point.X * Math.Sin(radians)) + width]++;
+
+                var score = rows.Sum(count => (double)count * count);
+                if (score > bestScore)
+                {
+                    bestScore = score;
+                    bestAngle = step / 2f;
+                }
+            }
+            return bestAngle;
         }
 
         /// <summary>
