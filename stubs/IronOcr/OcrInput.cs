@@ -149,7 +149,7 @@ namespace IronOcr
             for (var step = -2 * maxRotationAngle; step <= 2 * maxRotationAngle; step++)
             {
                 var radians = step / 2d * Math.PI / 180;
-                var rows = new int[width + height + 1];
+                var rows = new int[height + 2 * width + 1];
                 foreach (var point in dark)
                     rows[(int)(point.Y * Math.Cos(radians) - point.X * Math.Sin(radians)) + width]++;
 
