@@ -36,7 +36,7 @@ namespace PDFShared
 
                     // BeginPage selects the Begin splitter; every other creation type falls to the
                     // Finalize splitter.
-                    if (settings.DocumentCreationType == BarcodeDocumentCreationTypes.BeginPage)
+                    if (settings.DocumentCreationType == SplittingSettings.BarcodeSettings.DocumentCreationTypes.BeginNewDocument)
                     {
                         DocumentSplitterByBarcodeNewOccurrenceBegin splitter = new DocumentSplitterByBarcodeNewOccurrenceBegin(SourceDoc, Settings);
 
@@ -51,7 +51,7 @@ namespace PDFShared
 
                 case SplittingSettings.BarcodeSettings.Triggers.ValueHasChanged:
 
-                    if (settings.DocumentCreationType == BarcodeDocumentCreationTypes.BeginPage)
+                    if (settings.DocumentCreationType == SplittingSettings.BarcodeSettings.DocumentCreationTypes.BeginNewDocument)
                     {
                         DocumentSplitterByBarcodeValueHasChangedBegin splitter = new DocumentSplitterByBarcodeValueHasChangedBegin(SourceDoc, Settings);
 
@@ -66,7 +66,7 @@ namespace PDFShared
 
                 case SplittingSettings.BarcodeSettings.Triggers.ValueContainsText:
 
-                    if (settings.DocumentCreationType == BarcodeDocumentCreationTypes.BeginPage)
+                    if (settings.DocumentCreationType == SplittingSettings.BarcodeSettings.DocumentCreationTypes.BeginNewDocument)
                     {
                         DocumentSplitterByBarcodeValueContainsTextBegin splitter = new DocumentSplitterByBarcodeValueContainsTextBegin(SourceDoc, Settings);
 

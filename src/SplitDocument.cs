@@ -137,7 +137,7 @@ namespace PDFShared
       foreach (var indices in batches)
       {
         PdfDocument newDocument;
-        if (settings.SourceForNewDocuments == SplittingSettings.SourcesForNewDocuments.CurrentDocument)
+        if (settings.SourceForNewDocuments == SplittingSettings.SourcesForNewDocuments.OriginalDocument)
         {
           newDocument = PdfDocument.CreateNew(null);
           // ImportPages takes a one-based page list, so the indices 0,2,5 become "1,3,5".

@@ -1,12 +1,8 @@
-using Config;
 using Decryption;
 using FlexCel.Report;
-using Velviren;
 using Patagames.Pdf.Net;
 using Patagames.Pdf.Net.Actions;
 using Patagames.Pdf.Net.Exceptions;
-using PDFDataSharedG2.Classes;
-using PDFShared.Classes.Requestors;
 using PDFShared.Classes._Options;
 using System;
 using System.Collections.Generic;
@@ -15,7 +11,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Utilities;
 
 namespace PDFShared.Classes
 {

@@ -1,6 +1,22 @@
 namespace PDFShared.Classes
 {
     /// <summary>
+    /// Base contract for any task result: how the task ended and, on failure, why.
+    /// </summary>
+    public interface IGetTaskProcessStatus
+    {
+        TaskData.TaskProcessStatus ProcessStatus { get; set; }
+        string ErrorMessage { get; set; }
+    }
+
+    /// <summary>
+    /// Marks the settings of one task of a profile.
+    /// </summary>
+    public interface ITaskSettings
+    {
+    }
+
+    /// <summary>
     /// Base contract for any task result that is written to a destination path.
     /// </summary>
     public interface IGetTaskDestination : IGetTaskProcessStatus

@@ -21,7 +21,12 @@ namespace PDFShared.Classes
 		{
 			Regular,
 			Retry,
-			Subsequent
+			Subsequent,
+			/// <summary>
+			/// Named by PrimarySubgroupManager as a run in which already known files are checked
+			/// again, like Retry.
+			/// </summary>
+			Unknown
 		}
 		public enum DataFormats
 		{

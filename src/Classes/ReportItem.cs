@@ -67,7 +67,7 @@ namespace PDFShared.Classes
       _ProcessStatus = processStatus;
 
       // Any process type other than Normal or Retry is reported as simulated.
-      ProcessingType = _ProcessedItem.ProcessType == ProcessedItem.ItemProcessType.Normal
+      ProcessingType = _ProcessedItem.ProcessType == ProcessedItem.ItemProcessType.Regular
         ? Localization.PDFShared.ProcessingTypes.Normal()
         : _ProcessedItem.ProcessType == ProcessedItem.ItemProcessType.Retry
           ? Localization.PDFShared.ProcessingTypes.Retry()

@@ -129,7 +129,7 @@ namespace PDFShared.Classes._Service
 			switch (GetGroupingStatusNonBlocking(processData, pdfInfo, startTime, out errorMsg, out Profile errorProfile))
 			{
 				case GroupingStatus.Postponed:
-					if (processData.ProcessType == ProcessedItem.ItemProcessType.Standard ||
+					if (processData.ProcessType == ProcessedItem.ItemProcessType.Regular ||
 						processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
 					{
 						groupingStatus = GroupingStatus.Postponed;
@@ -727,7 +727,7 @@ namespace PDFShared.Classes._Service
 					// file's. For example, with a limit of 60, files created 45 s apart pass and
 					// files 90 s apart do not.
 					if (string.IsNullOrEmpty(errorMsg) &&
-						(secondarySubgroup.CreationDateDeviation != SecondarySubgroup.CreationDateDeviationOptions.AllowSmallDeviation ||
+						(secondarySubgroup.CreationDateDeviation != FileGroup.CreationDateDeviations.Limited ||
 						Math.Abs((_primaryFileCreationTime - File.GetCreationTimeUtc(filePathAndDateLastModified.Path)).TotalSeconds) <= secondarySubgroup.MaxCreationDateDeviation) &&
 						profile.Filter.IsValidFile(pdfInfo, out errorMsg, out _) &&
 						new DataExtractionManager().TryGetDataExtractionResults(profile, pdfInfo, out List<DataExtractionResult> results, out errorMsg))

@@ -371,7 +371,7 @@ namespace PDFShared.Classes._Service
             // restriction mode.
             if (ocrSettings.RestrictCharacters)
             {
-                if (ocrSettings.CharacterRestriction == OCRSettings.CharacterRestrictions.WhitelistOnly)
+                if (ocrSettings.CharacterRestriction == OCRSettings.CharacterRestrictions.UseWhitelist)
                 {
                     ocrTesseractEngine.Configuration.WhiteListCharacters = ocrSettings.RestrictedCharacters;
                 }
@@ -752,7 +752,7 @@ namespace PDFShared.Classes._Service
             {
                 switch (extractManager.FileFormat)
                 {
-                    case ExtractManager.FileFormats.CSVDocument:
+                    case ExtractManager.FileFormats.CSV:
                         var csvConfiguration = new CsvHelper.Configuration.Configuration
                         {
                             CultureInfo = AppData.OriginalCulture,

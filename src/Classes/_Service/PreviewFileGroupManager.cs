@@ -1,6 +1,5 @@
 using static PDFShared.Classes.Filter;
 using PDFShared.Classes._Data;
-using PDFShared.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -116,7 +115,7 @@ namespace PDFShared.Classes._Service
         {
             // With a deviation check, a file created 90 s apart from the primary passes only when
             // the limit is at least 90; the sign of the difference does not matter.
-            if (secondarySubgroup.CreationDateDeviation != SecondarySubgroup.CreationDateDeviationOccurence.NoCheck)
+            if (secondarySubgroup.CreationDateDeviation != FileGroup.CreationDateDeviations.Unlimited)
             {
                 return Math.Abs((primaryCreationTimeUtc - System.IO.File.GetCreationTimeUtc(filePath)).TotalSeconds) <= secondarySubgroup.MaxCreationDateDeviation;                
             }

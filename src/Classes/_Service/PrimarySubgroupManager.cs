@@ -311,7 +311,7 @@ namespace PDFShared.Classes._Service
         {
             // Same window rule as the secondary check, measured against the first PDF's creation
             // time.
-            if (_profile.FileGroup.CreationDateDeviation != PrimarySubgroup.CreationDateDeviationOccurence.NoCheck)
+            if (_profile.FileGroup.CreationDateDeviation != FileGroup.CreationDateDeviations.Unlimited)
             {
                 return Math.Abs((_primaryCreationTimeUtc - File.GetCreationTimeUtc(filePath)).TotalSeconds) <= _profile.FileGroup.MaxCreationDateDeviation;
             }

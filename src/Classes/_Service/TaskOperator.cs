@@ -58,7 +58,7 @@ namespace PDFShared.Classes._Service
             {
                 // might need to stop profile if file was not created after the current time
                 // but this condition should only be applied to files, not folders
-                if (processData.ProcessType == ProcessedItem.ItemProcessType.Alldocs &&
+                if (processData.ProcessType == ProcessedItem.ItemProcessType.Subsequent &&
                     profile.General.CreationTime > processedDate)
                 {
                     continue;
@@ -220,7 +220,7 @@ namespace PDFShared.Classes._Service
                         // Each destination gets its own copy of the task data, so one result per
                         // destination is recorded by AfterTaskFinished and one destination's
                         // status or path does not leak into the next.
-                        TaskData deepCopyOfTaskData = taskData.GetCopy();
+                        TaskData deepCopyOfTaskData = (TaskData)taskData.GetCopy();
 
                         // When there are several destinations, success holds only the result of
                         // the last one; earlier failures are recorded through AfterTaskFinished

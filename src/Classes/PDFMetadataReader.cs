@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using Patagames.Pdf.Net;
+using Patagames.Pdf.Net.Annotations;
+using Patagames.Pdf.Net.BasicTypes;
+
+namespace PDFShared.Classes
+{
+    /// <summary>
+    /// Reads the metadata of a loaded PDF document.
+    /// </summary>
+    public static class PDFMetadataReader
+    {
+        /// <summary>
+        /// False with the exception when the document cannot be read.
+        /// </summary>
+        public static bool TryReadPDFInfo(PdfDocument doc, out Exception ex, out PDFMetadata metadata)
+        {
+            ex = null;
+            metadata = null;
+
+            try
+            {
+                PDFMetadata result = new PDFMetadata
+                {
+                    PageCount = doc.Pages.Count
+                };
+
+                if (doc.Pages.Count > 0)
+                {
+                    // 1 point is 0.3528 mm, as in PDFDataProvider.
+                    result.PageWithInMM = Math.Round(doc.Pages[0].Width * 0.3528f, 0);
+                }
+
+                result.AttachmentNames.AddRange(GetEmbeddedFileNames(doc));
+
+                foreach (PdfPage page in doc.Pages)
+                {
+                    if (page.Annots == null)
+                    {
+                        continue;
+                    }
+
+                    foreach (PdfAnnotation annotation in page.Annots)
+                    {
+                        if (annotation is PdfFileAttachmentAnnotation fileAttachmentAnnotation)
+                        {
+                            result.AttachmentNames.Add(fileAttachmentAnnotation.FileSpecification.FileName);
+                        }
+                    }
+                }
+
+                metadata = result;
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                ex = e;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// The keys of the document's name tree of embedded files (its root, or its first kid, as
+        /// the attachment saving task reads it).
+        /// </summary>
+        private static List<string> GetEmbeddedFileNames(PdfDocument doc)
+        {
+            List<string> names = new List<string>();
+
+            if (!doc.Root.ContainsKey("Names") || !(doc.Root["Names"].GetDirect() is PdfTypeDictionary nameDict) ||
+                !nameDict.ContainsKey("EmbeddedFiles") || !(nameDict["EmbeddedFiles"].GetDirect() is PdfTypeDictionary embeddedFilesDict))
+            {
+                return names;
+            }
+
+            if (!embeddedFilesDict.ContainsKey("Names") && embeddedFilesDict.ContainsKey("Kids") &&
+                embeddedFilesDict["Kids"].GetDirect() is PdfTypeArray kids && kids.Count > 0)
+            {
+                embeddedFilesDict = kids[0].GetDirect() as PdfTypeDictionary;
+            }
+
+            if (embeddedFilesDict != null && embeddedFilesDict.ContainsKey("Names") && embeddedFilesDict["Names"].GetDirect() is PdfTypeArray nameArray)
+            {
+                // The array alternates name and file specification.
+                for (int i = 0; i < nameArray.Count; i += 2)
+                {
+                    names.Add(nameArray[i].As<PdfTypeString>().UnicodeString);
+                }
+            }
+
+            return names;
+        }
+    }
+}
