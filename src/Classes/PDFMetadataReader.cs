@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
 using Patagames.Pdf.Net;
 using Patagames.Pdf.Net.Annotations;
 using Patagames.Pdf.Net.BasicTypes;
@@ -32,6 +35,15 @@ namespace PDFShared.Classes
                     result.PageWithInMM = Math.Round(doc.Pages[0].Width * 0.3528f, 0);
                 }
 
+                // The dates are read from the document's XMP metadata; without it they stay
+                // DateTime.MinValue.
+                if (doc.Root.ContainsKey("Metadata") && doc.Root["Metadata"].GetDirect() is PdfTypeStream xmpStream)
+                {
+                    string xmp = Encoding.UTF8.GetString(xmpStream.DecodedData);
+                    result.CreationDate = GetXmpDate(xmp, "CreateDate");
+                    result.ModificationDate = GetXmpDate(xmp, "ModifyDate");
+                }
+
                 result.AttachmentNames.AddRange(GetEmbeddedFileNames(doc));
 
                 foreach (PdfPage page in doc.Pages)
@@ -60,6 +72,17 @@ namespace PDFShared.Classes
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// The local time of an xmp: date, written as an element or an attribute, e.g.
+        /// &lt;xmp:CreateDate&gt;2024-05-02T10:15:00+02:00&lt;/xmp:CreateDate&gt;.
+        /// </summary>
+        private static DateTime GetXmpDate(string xmp, string name)
+        {
+            Match match = Regex.Match(xmp, "xmp:" + name + @"(?:>|=[""'])([^<""']+)");
+
+            return match.Success && DateTime.TryParse(match.Groups[1].Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime date) ? date : DateTime.MinValue;
         }
 
         /// <summary>
