@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using PDFShared.Classes;
 using PDFShared.Classes._Data;
-using PDFShared.Forms;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -618,7 +617,7 @@ namespace PDFShared.Classes
         /// <summary>
         /// The range is inclusive at both ends. When the check is off, every date passes.
         /// </summary>
-        private static bool CheckDateIsBetween(DateTime dt, VerificationData verificationData)
+        private static bool CheckDateIsBetween(DateTime dt, DataExtractionRuleVerifications verificationData)
         {
             if (!verificationData.DateVerification.CheckDateIsBetween)
             {

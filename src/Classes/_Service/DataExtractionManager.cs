@@ -6,9 +6,9 @@ using System.Linq;
 
 namespace PDFShared.Classes._Service
 {
-    public class DataExtractionHelper1
+    public class DataExtractionManager
     {
-        public DataExtractionHelper1()
+        public DataExtractionManager()
         {
 
         }
@@ -16,7 +16,7 @@ namespace PDFShared.Classes._Service
         /// <summary>
         /// Reads from the file at the PDF info's current path using the profile's own rules.
         /// </summary>
-        public static bool TryGetDataExtractionResults(Profile profile, PDFInfo pdfInfo, out List<DataExtractionResult> extractionResults, out string errorMsg)
+        public bool TryGetDataExtractionResults(Profile profile, PDFInfo pdfInfo, out List<DataExtractionResult> extractionResults, out string errorMsg)
         {
             return TryGetDataExtractionResults(profile, pdfInfo, null, profile.ExtractionRules.Items, out extractionResults, out errorMsg);
         }
@@ -24,12 +24,12 @@ namespace PDFShared.Classes._Service
         /// <summary>
         /// Reads from an already opened document, so no path is passed on.
         /// </summary>
-        public static bool TryGetDataExtractionResults(Profile profile, Patagames.Pdf.Net.PdfDocument pdfDocument, List<DataExtractionRule> dataExtractionRules, out List<DataExtractionResult> extractionResults, out string errorMsg)
+        public bool TryGetDataExtractionResults(Profile profile, Patagames.Pdf.Net.PdfDocument pdfDocument, List<DataExtractionRule> dataExtractionRules, out List<DataExtractionResult> extractionResults, out string errorMsg)
         {
             return TryGetDataExtractionResults(profile, null, pdfDocument, dataExtractionRules, out extractionResults, out errorMsg);
         }
 
-        public static bool TryGetDataExtractionResults(Profile profile, PDFInfo pdfInfo, Patagames.Pdf.Net.PdfDocument pdfDocument, List<DataExtractionRule> dataExtractionRules, out List<DataExtractionResult> extractionResults, out string errorMsg)
+        public bool TryGetDataExtractionResults(Profile profile, PDFInfo pdfInfo, Patagames.Pdf.Net.PdfDocument pdfDocument, List<DataExtractionRule> dataExtractionRules, out List<DataExtractionResult> extractionResults, out string errorMsg)
         {
             var success = false;
             var rules = new DataExtractionRules()
@@ -55,7 +55,7 @@ namespace PDFShared.Classes._Service
             {
                 // Any verification other than NotVerified counts as a failure cause here; if none
                 // is found errorMsg stays empty while the method returns false.
-                var cancelExtractionResult = extractionResults.FirstOrDefault(result => !string.IsNullOrEmpty(result.ErrorMessage) || result.Verification != VerificationResults.NotVerified);
+                var cancelExtractionResult = extractionResults.FirstOrDefault(result => !string.IsNullOrEmpty(result.ErrorMessage) || result.Verification != Verifier.Verifications.None);
                 if (cancelExtractionResult != null)
                 {
                     if (!string.IsNullOrEmpty(cancelExtractionResult.ErrorMessage))
