@@ -168,11 +168,11 @@ namespace PDFShared.Classes
                                 {
                                     foreach (string subName in new string[] { "month", "year", "day" })
                                     {
-                                        if (name.StartsWith(subName))
+                                        if (name.IndexOf(subName, StringComparison.OrdinalIgnoreCase) >= 0)
                                         {
-                                            // Only group names that start with month, year or day
-                                            // and end in a digit are collected.
-                                            if (int.TryParse(name.ToCharArray().Last().ToString() ?? string.Empty, out int i))
+                                            // Only the groups whose name holds month, year or
+                                            // day (the booleanTextGroup... parts) are collected.
+                                            if (match.Groups[j].Success)
                                             {
                                                 tempGroups.Add(name, match.Groups[j].Value);
                                             }
@@ -273,9 +273,9 @@ namespace PDFShared.Classes
                             {
                                 foreach (string subName in new string[] { "month", "year", "day" })
                                 {
-                                    if (name.StartsWith(subName))
+                                    if (name.IndexOf(subName, StringComparison.OrdinalIgnoreCase) >= 0)
                                     {
-                                        if (int.TryParse(name.ToCharArray().Last().ToString() ?? string.Empty, out int i))
+                                        if (match.Groups[j].Success)
                                         {
                                             tempGroups.Add(name, match.Groups[j].Value);
                                         }
@@ -520,9 +520,9 @@ namespace PDFShared.Classes
             input = Regex.Replace(input, @"yyy", "yyy");
             input = Regex.Replace(input, @"yy", "yy");
             input = Regex.Replace(input, @"y", "y");
-            // Replaced from longest to shortest token for the same reason as in the preview:
-            // "MMMM" must not become two "MM" groups.
-            input = input.Replace("dddd", ConvertPartialPatternToRegex("dddd")).Replace("ddd", ConvertPartialPatternToRegex("ddd")).Replace("dd", ConvertPartialPatternToRegex("dd")).Replace("d", ConvertPartialPatternToRegex("d")).Replace("MMMM", ConvertPartialPatternToRegex("MMMM")).Replace("MMM", ConvertPartialPatternToRegex("MMM")).Replace("MM", ConvertPartialPatternToRegex("MM")).Replace("M", ConvertPartialPatternToRegex("M")).Replace("yyyy", ConvertPartialPatternToRegex("yyyy")).Replace("yyy", ConvertPartialPatternToRegex("yyy")).Replace("yy", ConvertPartialPatternToRegex("yy")).Replace("y", ConvertPartialPatternToRegex("y"));
+            // Replaced in one pass, longest token first: "MMMM" must not become two "MM" groups,
+            // and no token is looked for again inside a part already put in.
+            input = Regex.Replace(input, "dddd|ddd|dd|d|MMMM|MMM|MM|M|yyyy|yyy|yy|y", token => ConvertPartialPatternToRegex(token.Value));
             // Dots and commas are trimmed from both ends of the whole pattern, and the result is
             // wrapped in one named group.
             return "(?<booleanText>" + input.Trim(new char[] { '.', ',' }) + ")";
@@ -539,7 +539,7 @@ namespace PDFShared.Classes
                     // Longest names come first because regex alternation takes the first
                     // alternative that fits, so a full name is not cut to a shorter name that is
                     // its prefix.
-                    localeDayNames = "(?<booleanTextGroupDAY>" + string.Join(@"|", dayNames.OrderByDescending(n => n.Length)) + ")";
+                    localeDayNames = "(?<booleanTextGroupWEEKDAY>" + string.Join(@"|", dayNames.OrderByDescending(n => n.Length)) + ")";
                 }
                 return "(?<booleanText>" + localeDayNames + ")";
             }
@@ -562,8 +562,8 @@ namespace PDFShared.Classes
             }
             else if (input == "dd")
             {
-                // The padded day group is named booleanText, so its value is not read as a day.
-                return "(?<booleanText>" + string.Join(@"|", Enumerable.Range(1, 31).Select(d => d.ToString("00"))) + ")";
+                // The padded day group is the one GetDateTimeFromMatch reads first.
+                return "(?<booleanTextGroupDAY>" + string.Join(@"|", Enumerable.Range(1, 31).Select(d => d.ToString("00"))) + ")";
             }
             else if (input == "MMMM")
             {
@@ -572,7 +572,7 @@ namespace PDFShared.Classes
                     // Nominative and genitive month names are put into one alternation, longest
                     // first, for the same prefix reason as day names.
                     HashSet<string> monthNames = new HashSet<string>(cultures.SelectMany(c => c.DateTimeFormat.MonthNames.Where(n => !string.IsNullOrEmpty(n))).Concat(cultures.SelectMany(c => c.DateTimeFormat.MonthGenitiveNames.Where(n => !string.IsNullOrEmpty(n)))).OrderByDescending(n => n.Length));
-                    localeMonthNames = "(?<booleanTextGroupMONTH>" + string.Join(@"|", monthNames) + ")";
+                    localeMonthNames = "(?<booleanTextGroupMONTH4>" + string.Join(@"|", monthNames) + ")";
                 }
                 return "(?<booleanText>" + localeMonthNames + ")";
             }
@@ -583,7 +583,7 @@ namespace PDFShared.Classes
                     HashSet<string> abbreviatedMonthNames = new HashSet<string>(cultures.SelectMany(c => c.DateTimeFormat.AbbreviatedMonthNames.Where(n => !string.IsNullOrEmpty(n))).Concat(cultures.SelectMany(c => c.DateTimeFormat.AbbreviatedMonthGenitiveNames.Where(n => !string.IsNullOrEmpty(n)))).OrderByDescending(n => n.Length));
                     // Abbreviations are ordered by length before the dots are trimmed, so two
                     // names can end up in a slightly different length order.
-                    localeAbbreviatedMonthNames = "(?<booleanTextGroupABBRMONTH>" + string.Join(@"|", abbreviatedMonthNames.Select(n => n.TrimEnd('.'))) + ")";
+                    localeAbbreviatedMonthNames = "(?<booleanTextGroupMONTH3>" + string.Join(@"|", abbreviatedMonthNames.Select(n => n.TrimEnd('.'))) + ")";
                 }
                 return "(?<booleanText>" + localeAbbreviatedMonthNames + ")";
             }
@@ -595,7 +595,7 @@ namespace PDFShared.Classes
             }
             else if (input == "M")
             {
-                return "(?<booleanTextGroupMONTH3>" + string.Join(@"|", Enumerable.Range(1, 12)) + ")";
+                return "(?<booleanTextGroupMONTH>" + string.Join(@"|", Enumerable.Range(1, 12)) + ")";
 
             }
             else if (input == "yyyy" || input == "yyy")
