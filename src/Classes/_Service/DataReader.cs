@@ -22,6 +22,13 @@ namespace PDFShared.Classes._Service
             results = new List<DataExtractionResult>();
             errorMsg = string.Empty;
 
+            // Without rules the document is not opened, so a file that can't be opened fails no
+            // task for want of data it doesn't need.
+            if (!config.Rules.Items.Any())
+            {
+                return true;
+            }
+
             PdfDocument pdfDocument = config.PdfDocument ?? PDFDataProvider.Instance.GetDocument(config.Path, out errorMsg);
 
             if (pdfDocument == null)
