@@ -16,18 +16,23 @@ namespace PDFShared.Classes._Data
         public List<DataExtractionRule> Items { get; set; } = new List<DataExtractionRule>();
 
         /// <summary>
-        /// Brings the stored names of the rule infos up to date with the rules they point to by
-        /// Id. Infos whose rule no longer exists keep their name.
+        /// Brings rule infos up to date with the rules: an info takes the Id of the rule with its
+        /// name, or, when no rule has that name any more, the name of the rule with its Id.
         /// </summary>
         public void UpdateRuleInfos(List<RuleInfo> ruleInfos)
         {
             foreach (RuleInfo ruleInfo in ruleInfos.Where(r => r != null))
             {
-                DataExtractionRule rule = Items.FirstOrDefault(r => r.General.Id == ruleInfo.ID);
+                DataExtractionRule ruleByName = Items.FirstOrDefault(r => r.General.Name == ruleInfo.Name);
+                DataExtractionRule ruleById = Items.FirstOrDefault(r => r.General.Id == ruleInfo.ID);
 
-                if (rule != null)
+                if (ruleByName != null)
                 {
-                    ruleInfo.Name = rule.General.Name;
+                    ruleInfo.ID = ruleByName.General.Id;
+                }
+                else if (ruleById != null)
+                {
+                    ruleInfo.Name = ruleById.General.Name;
                 }
             }
         }
