@@ -34,7 +34,11 @@ namespace PDFShared.Tests
             area.DataDetermination.AreaHeight = 25;
             AddRule(profile, 4, "Order", DataDetermination.DeterminationTypes.Barcode, null);
 
-            Assert.True(Read(profile, out List<DataExtractionResult> results, out string error), error);
+            bool read = Read(profile, out List<DataExtractionResult> results, out string error);
+            lists.Items.Remove(format);
+            lists.Save();
+
+            Assert.True(read, error);
             Assert.Equal(new[] { "4711", "12.03.2024", "ACME Ltd", "PO-8842" }, results.Select(r => r.Value));
         }
 
