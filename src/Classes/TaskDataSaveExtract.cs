@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using PDFShared.Resource;
 
 namespace PDFShared.Classes
 {

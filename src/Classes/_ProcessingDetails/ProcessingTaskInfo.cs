@@ -1,5 +1,4 @@
 using PDFShared.Classes._Profile;
-using PDFShared.Services;
 using System;
 
 namespace PDFShared.Classes._ProcessingDetails

@@ -1,28 +1,19 @@
 using CsvHelper;
 using CsvHelper.Configuration;
 using IronOcr;
-using IronSoftware.Drawing;
 using Patagames.Pdf;
 using Patagames.Pdf.Net;
 using PDFShared.Classes._CustomExceptions;
-using PDFShared.Caching.Images;
-using PDFShared.Caching.Pdfs;
-using PDFShared.Classes._Extensions;
-using PDFShared.Classes._PDF;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using PDFShared.Classes._Enums;
-using PDFShared.Classes._Settings;
 using PDFShared.Classes._Service;
 using PDFShared.Classes._Data;
-using PDFShared.Classes._Helpers;
 using Decryption;
 using System.Security.Cryptography;
 using Patagames.Pdf.Enums;
 using Patagames.Pdf.Net.Exceptions;
-using PDFShared.Providers;
 using System.ComponentModel;
 
 namespace PDFShared.Classes._Service
@@ -371,7 +362,7 @@ namespace PDFShared.Classes._Service
             // restriction mode.
             if (ocrSettings.RestrictCharacters)
             {
-                if (ocrSettings.CharacterRestriction == OCRSettings.CharacterRestrictions.WhitelistOnly)
+                if (ocrSettings.CharacterRestriction == OCRSettings.CharacterRestrictions.UseWhitelist)
                 {
                     ocrTesseractEngine.Configuration.WhiteListCharacters = ocrSettings.RestrictedCharacters;
                 }
@@ -752,7 +743,7 @@ namespace PDFShared.Classes._Service
             {
                 switch (extractManager.FileFormat)
                 {
-                    case ExtractManager.FileFormats.CSVDocument:
+                    case ExtractManager.FileFormats.CSV:
                         var csvConfiguration = new CsvHelper.Configuration.Configuration
                         {
                             CultureInfo = AppData.OriginalCulture,

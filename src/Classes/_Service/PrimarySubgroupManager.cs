@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using PDFShared.Properties;
 using PDFShared.Classes._Data;
-using PDFShared.Controls._DataExtractionResult;
 
 namespace PDFShared.Classes._Service
 {
@@ -288,7 +287,7 @@ namespace PDFShared.Classes._Service
         {
             if (_profile.FileGroup.IncludeAlreadyKnownFiles)
             {
-                if (_processData.ProcessType == ProcessedItem.ItemProcessType.Unknown || _processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
+                if (_processData.ProcessType == ProcessedItem.ItemProcessType.Regular || _processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
                 {
                     //Already known files will have been checked again
                     return false;
@@ -296,7 +295,7 @@ namespace PDFShared.Classes._Service
                 return _processData.KnownPrimarySubgroupFiles.Contains(file.FullName);
             }
             // KnownFiles are not to be included
-            if (_processData.ProcessType == ProcessedItem.ItemProcessType.Unknown || _processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
+            if (_processData.ProcessType == ProcessedItem.ItemProcessType.Regular || _processData.ProcessType == ProcessedItem.ItemProcessType.Retry)
             {
                 //Already known files will have been checked again
                 return PDFInfos.Instance.GetContainsKey(file.FullName, file.Length, file.LastWriteTimeUtc);
@@ -312,7 +311,7 @@ namespace PDFShared.Classes._Service
         {
             // Same window rule as the secondary check, measured against the first PDF's creation
             // time.
-            if (_profile.FileGroup.CreationDateDeviation != PrimarySubgroup.CreationDateDeviationOccurence.NoCheck)
+            if (_profile.FileGroup.CreationDateDeviation != FileGroup.CreationDateDeviations.Unlimited)
             {
                 return Math.Abs((_primaryCreationTimeUtc - File.GetCreationTimeUtc(filePath)).TotalSeconds) <= _profile.FileGroup.MaxCreationDateDeviation;
             }

@@ -19,9 +19,9 @@ namespace PDFShared.Classes._Service
         /// Waits in 100 ms steps, so a 250 ms request takes three steps (300 ms), and stops early
         /// once sleeping is no longer allowed.
         /// </summary>
-        public void Sleep(int ms)
+        public void Sleep(int milliseconds)
         {
-            for(int i=0; i<ms; i += 100)
+            for(int i=0; i<milliseconds; i += 100)
             {
                 if(!GetCanSleep())
                 {
