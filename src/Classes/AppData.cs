@@ -20,7 +20,7 @@ namespace PDFShared.Classes
 		/// </summary>
 		public static string RegistryKeyName = @"SOFTWARE\Garnobex\" + AppNamePlusVersion;
 
-		static CultureInfo cOriginalCulture;
+		static CultureInfo cOriginalCulture = CultureInfo.CurrentCulture;
 
 		/// <summary>
 		/// Gets or sets the culture of the application when it was launched.

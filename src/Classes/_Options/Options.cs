@@ -84,12 +84,8 @@ namespace PDFShared.Classes._Options
       return options ?? new Options();
     }
 
-    /// <summary>
-    /// Stores the settings and makes them the ones in use.
-    /// </summary>
     public bool Save(out string error)
     {
-      _instance = this;
       return new Serializer(GetFilePath()).TrySave(this, out error);
     }
 

@@ -13,9 +13,10 @@ namespace PDFShared.Classes._Options
     #region Properties
 
     /// <summary>
-    /// Checks only that the printer is installed, not its state.
+    /// Skips asking the print queue for the printer's state (System.Printing, Windows only);
+    /// printer problems then show when printing.
     /// </summary>
-    public bool SimplifiedPrinterAvailabilityCheck { get; set; }
+    public bool SimplifiedPrinterAvailabilityCheck { get; set; } = true;
 
     /// <summary>
     /// Folders whose encrypted files are processed without asking for a password.

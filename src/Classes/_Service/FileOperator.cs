@@ -703,7 +703,7 @@ namespace PDFShared.Classes._Service
 
             // A sibling .csv copy of the collective file serves as a backup. It is removed once a
             // new record has been written successfully.
-            string additionalCSVFile = System.IO.Path.ChangeExtension(getTaskData.Destination, ".csv");
+            string additionalCSVFile = getTaskData.Destination + ".csv";
 
             var encoding = extractManager.GetEncoding();
 

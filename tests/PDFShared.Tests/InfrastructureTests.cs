@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using PDFShared.Classes;
+using PDFShared.Classes._Options;
+using Xunit;
+
+namespace PDFShared.Tests
+{
+    /// <summary>
+    /// Settings, error log and file rules of issue 5; writes into the AppData folder, so it runs
+    /// apart from the other tests that use it.
+    /// </summary>
+    [Collection("AppData")]
+    public class InfrastructureTests
+    {
+        static InfrastructureTests()
+        {
+            // Mono's ApplicationData is $XDG_CONFIG_HOME: kept away from the user's own settings.
+            if (Environment.GetEnvironmentVariable("XDG_CONFIG_HOME") == null)
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "InfrastructureTests_config"));
+        }
+
+        readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "InfrastructureTests_" + Guid.NewGuid().ToString("N"))).FullName;
+
+        [Fact]
+        public void Options_AreSavedAsOptionsJsonBesideProfilesAndLoadedBack()
+        {
+            var options = new Options();
+            options.Processing.CheckInterval = 33;
+            options.Transmissions.AccountType = SendSettings.AccountTypes.ExchangeOnline;
+            options.Other.FoldersToProcessEncryptedFilesWithoutPW.Add(folder);
+            Assert.True(options.Save(out string error), error);
+
+            Assert.Equal(AppData.GetAppDataPath(Profiles.cFileName), Path.Combine(Path.GetDirectoryName(Options.GetFilePath()), Profiles.cFileName));
+            Options loaded = Options.Load();
+            Assert.Equal(33, loaded.Processing.CheckInterval);
+            Assert.Equal(SendSettings.AccountTypes.ExchangeOnline, loaded.Transmissions.AccountType);
+            Assert.Equal(new[] { folder }, loaded.Other.FoldersToProcessEncryptedFilesWithoutPW);
+        }
+
+        [Fact]
+        public void Serializer_FillsTheTaskSlotsAProfileBuilds_SoAHandWrittenTaskRuns()
+        {
+            string path = Path.Combine(folder, "Profiles.json");
+            File.WriteAllText(path, "{ \"List\": [ { \"Tasks\": { \"Copy1\": { \"Active\": true } } } ] }");
+
+            Assert.True(new Serializer(path).Load(out Profiles profiles));
+            Assert.True(profiles.List.Single().Tasks.TasksCopy.First().Active);
+            Assert.False(new Serializer(Path.Combine(folder, "missing.json")).Load(out Profiles missing));
+        }
+
+        [Fact]
+        public void ErrorLog_KeepsAnAddedEntry_AndDropsEntriesOlderThanAWeek()
+        {
+            var old = new ErrorLogItem(new Exception("old entry " + folder));
+            var log = ErrorLog.Load(ErrorLog.ApplicationNames.Main);
+            log.Items.Add(old);
+            old.OccurrenceTime = DateTime.Now.AddDays(-8);
+            Assert.True(log.Save(ErrorLog.ApplicationNames.Main, out string error), error);
+
+            ErrorLog.Instance.Add(new ErrorLogItem(new IOException("disk full"), folder));
+
+            var entries = ErrorLog.Load(ErrorLog.ApplicationNames.Main).Items;
+            Assert.Contains(entries, item => item.ExceptionMessage == "disk full" && item.AdditionalInformation == folder);
+            Assert.DoesNotContain(entries, item => item.ExceptionMessage.Contains(folder));
+        }
+
+        [Fact]
+        public void FileHelper_MovesAFailingFileBesideOneOfTheSameName_AndCountsAMissingFileAsDeleted()
+        {
+            string errors = Directory.CreateDirectory(Path.Combine(folder, "errors")).FullName;
+            File.WriteAllText(Path.Combine(errors, "doc.pdf"), "earlier");
+            string source = Path.Combine(folder, "doc.pdf");
+            File.WriteAllText(source, "now");
+
+            FileHelper.MoveFileReportErrors(source, errors, null, null, out bool moved, out bool emailSent);
+
+            Assert.True(moved);
+            Assert.False(File.Exists(source));
+            Assert.Equal("now", File.ReadAllText(Path.Combine(errors, "doc_1.pdf")));
+            Assert.True(FileHelper.TryDeleteFile(Path.Combine(folder, "no such folder", "doc.pdf")));
+        }
+    }
+}
