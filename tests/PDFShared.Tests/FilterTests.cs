@@ -22,7 +22,7 @@ namespace PDFShared.Tests
             Assert.True(profile.Filter.IsValidFile(new PDFInfo(invoice, -1, out _, false), out string message, out List<Filter.Criteria> criteria));
             Assert.False(profile.Filter.IsValidFile(new PDFInfo(letter, -1, out _, false), out message, out criteria));
             Assert.Equal(string.Empty, message);
-            Assert.Equal(new[] { Filter.Criteria.FileName }, criteria);
+            Assert.Equal(new List<Filter.Criteria> { Filter.Criteria.FileName }, criteria);
         }
     }
 }
