@@ -7,8 +7,8 @@ using PDFShared.Classes._Service;
 namespace PDFShared.Classes
 {
     /// <summary>
-    /// The file operations of the tasks. Written and copied files get the task's process date as
-    /// their date through SetFileDate.
+    /// The file operations of the tasks. The dates of the files they leave follow the task's
+    /// DateManager.
     /// </summary>
     public static class FileHelper
     {
@@ -29,31 +29,41 @@ namespace PDFShared.Classes
         {
             CreateFolderOf(destination);
             File.Copy(source, destination);
-            SetFileDate(destination, taskObjects.ProcessDate, File.GetLastWriteTime(source), dateManager, taskObjects);
+            ApplyDates(destination, File.GetCreationTime(source), File.GetLastWriteTime(source), dateManager, taskObjects);
         }
 
         public static void MoveFile(string source, string destination, DateManager dateManager, TaskObjects taskObjects)
         {
+            DateTime created = File.GetCreationTime(source);
+            DateTime modified = File.GetLastWriteTime(source);
             CreateFolderOf(destination);
             File.Move(source, destination);
+            ApplyDates(destination, created, modified, dateManager, taskObjects);
         }
 
         public static void RenameFile(string source, string destination, DateManager dateManager, TaskObjects taskObjects)
         {
+            DateTime created = File.GetCreationTime(source);
+            DateTime modified = File.GetLastWriteTime(source);
             File.Move(source, destination);
+            ApplyDates(destination, created, modified, dateManager, taskObjects);
         }
 
         public static void WriteFile(byte[] content, string destination, DateManager dateManager, TaskObjects taskObjects)
         {
             CreateFolderOf(destination);
             File.WriteAllBytes(destination, content);
-            SetFileDate(destination, taskObjects.ProcessDate, taskObjects.ProcessDate, dateManager, taskObjects);
+            SetFileDate(destination, File.GetCreationTime(destination), File.GetLastWriteTime(destination), dateManager, taskObjects);
         }
 
+        /// <summary>
+        /// created and modified are the dates the operation leaves on the file; the date manager
+        /// keeps them, or takes the processed document's dates or the process date instead.
+        /// </summary>
         public static void SetFileDate(string path, DateTime created, DateTime modified, DateManager dateManager, TaskObjects taskObjects)
         {
-            File.SetCreationTime(path, created);
-            File.SetLastWriteTime(path, modified);
+            File.SetCreationTime(path, GetDate(dateManager.CreationDateSource, created, taskObjects.PDFInfo.DateCreated, taskObjects.ProcessDate));
+            File.SetLastWriteTime(path, GetDate(dateManager.ModificationDateSource, modified, taskObjects.PDFInfo.DateModified, taskObjects.ProcessDate));
         }
 
         /// <summary>
@@ -178,6 +188,28 @@ namespace PDFShared.Classes
         #endregion Public Methods
 
         #region Private Methods
+
+        /// <summary>
+        /// The dates of a copied, moved or renamed file: "original" is the source file's own date.
+        /// </summary>
+        private static void ApplyDates(string path, DateTime originalCreated, DateTime originalModified, DateManager dateManager, TaskObjects taskObjects)
+        {
+            File.SetCreationTime(path, GetDate(dateManager.CreationDateSource, File.GetCreationTime(path), originalCreated, taskObjects.ProcessDate));
+            File.SetLastWriteTime(path, GetDate(dateManager.ModificationDateSource, File.GetLastWriteTime(path), originalModified, taskObjects.ProcessDate));
+        }
+
+        private static DateTime GetDate(DateManager.DateSources source, DateTime unchanged, DateTime original, DateTime processed)
+        {
+            switch (source)
+            {
+                case DateManager.DateSources.Original:
+                    return original;
+                case DateManager.DateSources.Processed:
+                    return processed;
+                default:
+                    return unchanged;
+            }
+        }
 
         private static void CreateFolderOf(string path)
         {

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using PDFShared.Classes;
 using PDFShared.Classes._Options;
+using PDFShared.Classes._Service;
 using Xunit;
 
 namespace PDFShared.Tests
@@ -80,6 +81,23 @@ namespace PDFShared.Tests
             Assert.False(File.Exists(source));
             Assert.Equal("now", File.ReadAllText(Path.Combine(errors, "doc_1.pdf")));
             Assert.True(FileHelper.TryDeleteFile(Path.Combine(folder, "no such folder", "doc.pdf")));
+        }
+
+        [Fact]
+        public void FileHelper_GivesACopyTheDatesItsDateManagerNames()
+        {
+            string source = Path.Combine(folder, "doc.pdf");
+            File.WriteAllText(source, "%PDF-1.4");
+            File.SetLastWriteTime(source, new DateTime(2020, 5, 1, 8, 0, 0));
+            var taskObjects = new TaskObjects() { ProcessDate = new DateTime(2024, 3, 5, 14, 7, 0) };
+
+            var dates = new DateManager() { ModificationDateSource = DateManager.DateSources.Processed };
+            FileHelper.CopyFile(source, Path.Combine(folder, "out", "processed.pdf"), dates, taskObjects);
+            dates.ModificationDateSource = DateManager.DateSources.Original;
+            FileHelper.CopyFile(source, Path.Combine(folder, "out", "original.pdf"), dates, taskObjects);
+
+            Assert.Equal(taskObjects.ProcessDate, File.GetLastWriteTime(Path.Combine(folder, "out", "processed.pdf")));
+            Assert.Equal(new DateTime(2020, 5, 1, 8, 0, 0), File.GetLastWriteTime(Path.Combine(folder, "out", "original.pdf")));
         }
     }
 }
