@@ -21,6 +21,7 @@ namespace PDFService
             var stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
+            PDFShared.Classes.ShutdownWatcher.Instance.OnShuttingDown += (s, e) => stop.Set();
             Console.WriteLine("PDF service started");
             var checkInterval = TimeSpan.FromSeconds(10);
             do
