@@ -128,6 +128,7 @@ namespace PDFShared.Tests
             AppDomain domain = AppDomain.CreateDomain("OCR setup", null, AppDomain.CurrentDomain.SetupInformation);
             domain.DoCallBack(() => OCRLanguageHelper.GetAvailableOcrLanguages());
             AppDomain.Unload(domain);
+            Directory.Delete(Path.GetDirectoryName(assets), true);
 
             string data = Path.Combine(AppData.GetAppDataDirectory(), "OCRData");
             Assert.Equal(folder, File.ReadAllText(Path.Combine(data, "deu.traineddata")));
