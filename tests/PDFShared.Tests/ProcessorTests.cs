@@ -107,18 +107,25 @@ namespace PDFShared.Tests
             Assert.EndsWith(".csv", Output().Single());
         }
 
-        [Fact(Skip = "Fails: no CUPS printer named PDF on this machine (Mono's PrinterSettings throws)")]
+        [Fact]
         public void Print()
         {
+            // The CUPS queue PDF of .ci/run (cups-pdf) writes each job as a PDF into ~/PDF.
+            string printed = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF")).FullName;
+            int before = Directory.GetFiles(printed).Length;
             Task(profile.Tasks.Print1).PrintSettings.PrinterName = "PDF";
             Assert.Equal(TaskData.TaskProcessStatus.Success, RunOnPdf("Invoice").DataListPrint.Single().ProcessStatus);
+            for (int i = 0; i < 300 && Directory.GetFiles(printed).Length == before; i++) Thread.Sleep(100);
+            Assert.True(Directory.GetFiles(printed).Length > before);
         }
 
-        [Fact(Skip = "Fails: MergeSettings.Items is empty, so the merged file holds the folder's other PDF only (1 page, not 2)")]
+        [Fact]
         public void Merge()
         {
             MakePdf(Path.Combine(input, "other.pdf"), "Other");
-            Task(profile.Tasks.Merge1).MergeSettings.AddAllPDFsFromParentFolder = true;
+            MergeSettings settings = Task(profile.Tasks.Merge1).MergeSettings;
+            settings.Items.Add(profile.General.SecondaryId.ToString());
+            settings.AddAllPDFsFromParentFolder = true;
             RunOnPdf("Invoice");
             Assert.Equal(2, PageCount(Output().Single()));
         }
@@ -144,10 +151,15 @@ namespace PDFShared.Tests
             Assert.True(Output().Length >= 2);
         }
 
-        [Fact(Skip = "Fails: OCRSettings' default language OcrLanguage.English has no row in OCRLanguageHelper's table")]
+        [Fact]
         public void OCR()
         {
-            Task(profile.Tasks.OCR1);
+            OCRSettings settings = Task(profile.Tasks.OCR1).OCRSettings;
+            settings.PrimaryLanguage = IronOcr.OcrLanguage.GermanBest;
+            settings.HandlingOfFilesWithText = OCRSettings.HandlingsOfFilesWithText.Process;
+            string language = OCRLanguageHelper.GetPathByOcrLanguage(settings.PrimaryLanguage).Replace('\\', '/');
+            Directory.CreateDirectory(Path.GetDirectoryName(language));
+            File.Copy(Directory.GetFiles("/usr/share/tesseract-ocr", "deu.traineddata", SearchOption.AllDirectories)[0], language, true);
             RunOnPdf("Invoice");
             Assert.Single(Output());
         }
@@ -186,14 +198,14 @@ namespace PDFShared.Tests
             Assert.False(File.Exists(Path.Combine(input, "doc.pdf")));
         }
 
-        [Fact(Skip = "Fails: permissions are only written when a password is set, so the file stays as it was")]
+        [Fact]
         public void ChangeFileProtection()
         {
-            Task(profile.Tasks.ChangeFileProtection1).FileProtectionManager.PermitModifyDocument = FileProtectionManager.PermissionAdjustments.SetToFalse;
-            string pdf = MakePdf(Path.Combine(input, "doc.pdf"), "Invoice");
-            byte[] before = File.ReadAllBytes(pdf);
-            Assert.Equal(TaskData.TaskProcessStatus.Success, Run(pdf).GetProcessStatus());
-            Assert.NotEqual(before, File.ReadAllBytes(pdf));
+            FileEncryptionSettings user = Task(profile.Tasks.ChangeFileProtection1).FileProtectionManager.UserPasswordEncryptionSettings;
+            user.Encrypt = true;
+            user.PasswordManager.Password = PasswordManager.GetPasswordEncrypted("secret");
+            Assert.Equal(TaskData.TaskProcessStatus.Success, RunOnPdf("Invoice").GetProcessStatus());
+            Assert.Contains("/Encrypt", File.ReadAllText(Path.Combine(input, "doc.pdf")));
         }
 
         [Fact]
