@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using PDFShared.Classes;
+using PDFShared.Classes._Data;
 using PDFShared.Classes._Options;
 using PDFShared.Classes._Service;
 using Xunit;
@@ -138,9 +139,17 @@ namespace PDFShared.Tests
         [InlineData(SplittingSettings.SplittingTypes.SeparatorPageWithText)]
         [InlineData(SplittingSettings.SplittingTypes.BlankPages)]
         [InlineData(SplittingSettings.SplittingTypes.Barcode)]
+        [InlineData(SplittingSettings.SplittingTypes.PlaceholderValue)]
         public void Split(SplittingSettings.SplittingTypes splittingType)
         {
+            var rule = new DataExtractionRule();
+            rule.General.Id = 1;
+            rule.General.Name = "Part";
+            rule.DataDetermination.DeterminationType = DataDetermination.DeterminationTypes.Keyword;
+            rule.DataDetermination.Keyword = "Start";
+            profile.ExtractionRules.Items.Add(rule);
             SplittingSettings settings = Task(profile.Tasks.Split1).SplittingSettings;
+            settings.PlaceholderSettings.RuleInfo.ID = 1;
             settings.SplittingType = splittingType;
             settings.NumberOfPages = 2;
             settings.FileSizeInMB = 0.0001f;
