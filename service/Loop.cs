@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using PDFShared;
 using PDFShared.Classes;
 using PDFShared.Classes._Options;
@@ -77,8 +78,58 @@ namespace PDFService
             ProcessFailureManager.Instance.Reset();
             SubgroupTracker.Instance.Reset();
 
-            // Catch-up runs (FileExplorer with ItemProcessType.Subsequent) and the periodic
-            // reports (new ReportHelper().SendAutoReports()) join here (issue 9).
+            CatchUp(retryManager);
+
+            new ReportHelper().SendAutoReports();
+        }
+
+        /// <summary>
+        /// A CatchUpSettings file in AppData, saved by the configuration program, asks for one run
+        /// over the files already in the chosen profiles' folders; the request is removed when the
+        /// run starts.
+        /// </summary>
+        private static void CatchUp(RetryManager retryManager)
+        {
+            string catchUpSettingsPath = AppData.GetAppDataPath(CatchUpSettings.cFileName);
+            if (!File.Exists(catchUpSettingsPath))
+            {
+                return;
+            }
+
+            CatchUpSettings catchUpSettings = CatchUpSettings.Load();
+            File.Delete(catchUpSettingsPath);
+
+            var processData = new ProcessData(ProcessedItem.ItemProcessType.Subsequent, ProcessData.ProcessScopes.FilesWithinDirectories, null, new List<SimpleFileInfo>(), string.Empty)
+            {
+                ProcessedDate = DateTime.Now,
+                RetryManager = retryManager,
+                CatchUpSettings = catchUpSettings
+            };
+            processData.AllProfiles.RemoveAll(p => catchUpSettings.ProfileIDs == null || !catchUpSettings.ProfileIDs.Contains(p.General.Id));
+
+            var processor = new Processor(processData);
+            var fileExplorer = new FileExplorer(processData);
+            fileExplorer.OnValidFileFound += (sender, e) =>
+            {
+                if (string.Equals(Path.GetExtension(e.FilePath), ".pdf", StringComparison.OrdinalIgnoreCase))
+                {
+                    fileExplorer.ValidFilesCount++;
+                    processor.ProcessFile(e.FilePath);
+                }
+            };
+            fileExplorer.CheckForValidFiles();
+
+            PDFInfos.Instance.Flush();
+            ProcessFailureManager.Instance.Reset();
+            SubgroupTracker.Instance.Reset();
+
+            ProfileStatusses profileStatusses = ProfileStatusses.Load();
+            foreach (Profile profile in processData.AllProfiles)
+            {
+                profileStatusses.AddOrUpdateSubsequentlyProcessedDate(profile.General.Id,
+                    catchUpSettings.LimitPeriod ? catchUpSettings.DateFrom : ProfileStatus.cUnlimitedCaughtUpFrom,
+                    catchUpSettings.LimitPeriod ? catchUpSettings.DateTo : ProfileStatus.cUnlimitedCaughtUpTo);
+            }
         }
     }
 }

@@ -231,7 +231,7 @@ namespace PDFShared.Tests
         /// Writes a PDF with one Helvetica text line per page; optionally an embedded file, a
         /// bookmark and a QR code on the pages whose entry is not null.
         /// </summary>
-        static string MakePdf(string path, params string[] pages) => MakePdf(path, pages, null);
+        internal static string MakePdf(string path, params string[] pages) => MakePdf(path, pages, null);
 
         static string MakePdf(string path, string[] pages, string attachment = null, string[] bookmarks = null, string[] qrCodes = null)
         {
@@ -293,7 +293,7 @@ namespace PDFShared.Tests
         /// <summary>
         /// A minimal SMTP server for one message; returns the whole dialogue it received.
         /// </summary>
-        static string ReceiveOneMessage(TcpListener listener)
+        internal static string ReceiveOneMessage(TcpListener listener)
         {
             using (TcpClient client = listener.AcceptTcpClient())
             using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))

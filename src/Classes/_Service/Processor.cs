@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using PDFShared.Classes._Options;
@@ -60,6 +61,12 @@ namespace PDFShared.Classes._Service
                 return;
             }
 
+            // A catch-up run takes only the files of its period.
+            if (processData.ProcessType == ProcessedItem.ItemProcessType.Subsequent && !processData.CatchUpSettings.GetIsValidDate(pdfInfo))
+            {
+                return;
+            }
+
             pdfInfo = PDFInfos.Instance.GetPDFInfoWithNewId(pdfInfo);
             processData.PDFInfo = pdfInfo;
 
@@ -116,6 +123,11 @@ namespace PDFShared.Classes._Service
                 bool hasMovedFile = false;
                 if (hasNoText)
                 {
+                    if (processingOptions.SendFilesWithoutText && GetSendsNotifications())
+                    {
+                        processedItem.AddTaskData(Notification.Notify(TaskDataNotify.NotificationTypes.NoText, processingOptions.RecipientsOnFilesWithoutText, string.Empty, pdfInfo, null, true));
+                    }
+
                     if (processingOptions.MoveFilesWithoutText)
                     {
                         FileHelper.MoveFileReportErrors(pdfInfo.CurrentPath.GetFullPath(), processingOptions.PathForFilesWithoutText, processedItem, pdfInfo, out hasMovedFile, out _);
@@ -123,6 +135,11 @@ namespace PDFShared.Classes._Service
                 }
                 else
                 {
+                    foreach (Profile profile in processData.ProfilesWithSubsequentOperations)
+                    {
+                        Notify(processedItem, TaskDataNotify.NotificationTypes.NoMatch, profile);
+                    }
+
                     SubsequentOperationsProcessor.ApplyActionsOnNoMatch(processData, processedItem, out hasMovedFile, out _);
 
                     if (!hasMovedFile && processingOptions.MoveFilesNotMatchingFilterCriteria)
@@ -133,15 +150,33 @@ namespace PDFShared.Classes._Service
             }
             else
             {
-                // The first profile that moves files causing errors takes the file.
+                // On a retry pass an error means the task is tried again.
+                foreach (ProcessedItem processedItem in processedItems)
+                {
+                    TaskData.TaskProcessStatus processStatus = processedItem.GetProcessStatus();
+                    Notify(processedItem, processStatus == TaskData.TaskProcessStatus.Success ? TaskDataNotify.NotificationTypes.Success
+                        : processStatus != TaskData.TaskProcessStatus.Error ? TaskDataNotify.NotificationTypes.None
+                        : processData.ProcessType == ProcessedItem.ItemProcessType.Retry ? TaskDataNotify.NotificationTypes.Retry
+                        : TaskDataNotify.NotificationTypes.Error, processData.AllProfiles.FirstOrDefault(p => p.General.Id == processedItem.ProfileId));
+                }
+
+                // The first profile that moves files causing errors takes the file, else the
+                // processing options' folder for files causing errors.
+                bool hasMovedFile = false;
                 foreach (ProcessedItem processedItem in processedItems.Where(x => x.GetProcessStatus() == TaskData.TaskProcessStatus.Error))
                 {
-                    SubsequentOperationsProcessor.ApplyActionsOnError(processData, processedItem, out bool hasMovedFile, out _);
+                    SubsequentOperationsProcessor.ApplyActionsOnError(processData, processedItem, out hasMovedFile, out _);
 
                     if (hasMovedFile)
                     {
                         break;
                     }
+                }
+
+                ProcessedItem errorItem = processedItems.FirstOrDefault(x => x.GetProcessStatus() == TaskData.TaskProcessStatus.Error);
+                if (!hasMovedFile && errorItem != null && processingOptions.MoveFilesCausingErrors)
+                {
+                    FileHelper.MoveFileReportErrors(pdfInfo.CurrentPath.GetFullPath(), processingOptions.PathForFilesCausingErrors, errorItem, pdfInfo, out hasMovedFile, out _);
                 }
             }
 
@@ -160,6 +195,27 @@ namespace PDFShared.Classes._Service
 
             pdfInfo.ProcessedItems.AddRange(processedItems);
             PDFInfos.Instance.AddOrUpdate(pdfInfo, processData.ProcessType == ProcessedItem.ItemProcessType.Regular);
+        }
+
+        /// <summary>
+        /// A catch-up run notifies only when its settings ask for it.
+        /// </summary>
+        private bool GetSendsNotifications()
+        {
+            return processData.ProcessType != ProcessedItem.ItemProcessType.Subsequent || processData.CatchUpSettings?.SendNotifications == true;
+        }
+
+        /// <summary>
+        /// Sends the profile's notification of this outcome, if it has one, and records it in the
+        /// processed item.
+        /// </summary>
+        private void Notify(ProcessedItem processedItem, TaskDataNotify.NotificationTypes notificationType, Profile profile)
+        {
+            if (profile != null && profile.Notification.GetIsActive(notificationType) && GetSendsNotifications())
+            {
+                processedItem.AddTaskData(Notification.Notify(notificationType, profile.Notification.Recipients, profile.General.Name, processData.PDFInfo,
+                    string.Join(Environment.NewLine, processedItem.GetTaskDataListJoined(false).Select(x => x.ErrorMessage).Where(x => !string.IsNullOrEmpty(x))), false));
+            }
         }
     }
 }
