@@ -155,7 +155,7 @@ namespace PDFShared.Tests
         public void PrimaryFileWaitsForItsSecondaryFile()
         {
             string secondaryInput = NewFolder();
-            var secondary = new SecondarySubgroup() { ExistenceType = SecondarySubgroup.ExistenceTypes.MustExist, MaxWaitingTimeInSeconds = 600 };
+            var secondary = new SecondarySubgroup() { MultiMatchHandling = SecondarySubgroup.MultiMatchHandlings.ReportError, MaxWaitingTimeInSeconds = 600 };
             secondary.Profile.General.Id = 2;
             secondary.Profile.MonitoredFolders.Paths = new List<string>() { secondaryInput };
             Copy(secondary.Profile, output);
