@@ -108,15 +108,22 @@ namespace PDFShared.Tests
         }
 
         [Fact]
-        public void PassNotifiesOfASuccess()
+        public void PassNotifiesOfASuccessAndOfAGeneralError()
         {
             StringBuilder mails = Smtp();
             profile.Notification.NotifyOnSuccess = true;
             profile.Notification.Recipients = "team@example.com";
+            Options.Instance.Processing.NotifyOnErrors = true;
+            Options.Instance.Processing.RecipientsOnErrors = "admin@example.com";
             SaveAndPass();
             Drop("doc.pdf");
+            File.WriteAllText(Path.Combine(input, "broken.pdf"), "no PDF");
+
             Pass();
+            Options.Instance.Processing = new OptionsProcessing();
+
             Assert.Contains("RCPT TO:<team@example.com>", Received(mails, "team@"));
+            Assert.Contains("RCPT TO:<admin@example.com>", Received(mails, "admin@"));
         }
 
         [Fact]
