@@ -54,10 +54,15 @@ namespace PDFShared.Tests
             Pass();
         }
 
+        /// <summary>
+        /// One pass of the service; the error log goes back to the application the other tests read.
+        /// </summary>
         static void Pass()
         {
+            ErrorLog.ApplicationNames applicationName = ErrorLog.Instance.ApplicationName;
             var arguments = new object[] { TimeSpan.Zero };
             Type.GetType("PDFService.Program, Service").GetMethod("RunPass", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
+            ErrorLog.Instance.ApplicationName = applicationName;
         }
 
         /// <summary>
