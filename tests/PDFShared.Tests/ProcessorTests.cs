@@ -314,7 +314,7 @@ namespace PDFShared.Tests
         /// <summary>
         /// A minimal SMTP server for one message; returns the whole dialogue it received.
         /// </summary>
-        static string ReceiveOneMessage(TcpListener listener)
+        internal static string ReceiveOneMessage(TcpListener listener)
         {
             using (TcpClient client = listener.AcceptTcpClient())
             using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
