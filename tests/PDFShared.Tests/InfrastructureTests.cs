@@ -25,6 +25,33 @@ namespace PDFShared.Tests
         readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "InfrastructureTests_" + Guid.NewGuid().ToString("N"))).FullName;
 
         [Fact]
+        public void PDFInfos_KeepARecordAcrossANewInstance()
+        {
+            // A store of its own: the shared PDFInfos.Instance keeps the AppData one open.
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+            try
+            {
+                string pdf = ProcessorTests.MakePdf(Path.Combine(folder, "known.pdf"), "Known");
+                var pdfInfos = new PDFInfos();
+                PDFInfo pdfInfo = pdfInfos.GetPDFInfoWithNewId(new PDFInfo(pdf, -1, out _, true));
+                pdfInfos.AddOrUpdate(pdfInfo, true);
+                pdfInfos.Dispose();
+
+                var reopened = new PDFInfos();
+                var file = new FileInfo(pdf);
+                Assert.True(reopened.GetContainsKey(pdf, file.Length, file.LastWriteTimeUtc));
+                Assert.True(reopened.TryGetPDFInfo(pdfInfo.Id, out PDFInfo stored));
+                Assert.Equal(pdf, stored.CurrentPath.GetFullPath());
+                reopened.Dispose();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            }
+        }
+
+        [Fact]
         public void Options_AreSavedAsOptionsJsonBesideProfilesAndLoadedBack()
         {
             var options = new Options();

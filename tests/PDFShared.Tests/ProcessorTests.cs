@@ -199,6 +199,26 @@ namespace PDFShared.Tests
             Assert.Contains("doc.pdf", received);
         }
 
+        [Theory]
+        [InlineData(SendSettings.AccountTypes.Exchange)]
+        [InlineData(SendSettings.AccountTypes.Outlook)]
+        public void SendEmailThroughExchangeOrOutlook(SendSettings.AccountTypes accountType)
+        {
+            string pickup = Directory.CreateDirectory(Path.Combine(Root, Guid.NewGuid().ToString("N"))).FullName;
+            Environment.SetEnvironmentVariable("PDFSHARED_PICKUP", pickup);
+            SendSettings transmissions = Options.Instance.Transmissions;
+            transmissions.AccountType = accountType;
+            transmissions.Exchange.EmailAddress = "from@example.com";
+            TaskSettingsSendEmail email = Task(profile.Tasks.SendEmail1);
+            email.RecipientPlaceholder = "to@example.com";
+            email.Subject = "Invoice";
+
+            Assert.Equal(TaskData.TaskProcessStatus.Success, RunOnPdf("Invoice").GetProcessStatus());
+            string message = File.ReadAllText(Directory.GetFiles(pickup, "*.eml").Single());
+            Assert.Contains("to@example.com", message);
+            Assert.Contains("doc.pdf", message);
+        }
+
         [Fact]
         public void Delete()
         {
