@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using PDFShared;
 
 namespace PDFService
 {
@@ -19,8 +18,6 @@ namespace PDFService
         {
             bool once = Array.IndexOf(args, "--once") >= 0;
             var stop = new ManualResetEvent(false);
-            Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
             PDFShared.Classes.ShutdownWatcher.Instance.OnShuttingDown += (s, e) => stop.Set();
             Console.WriteLine("PDF service started");
             var checkInterval = TimeSpan.FromSeconds(10);

@@ -13,11 +13,8 @@ namespace Microsoft.Isam.Esent.Collections.Generic
     /// the given folder; opening the folder again replays the journal. Flush forces the journal to
     /// disk. All members are safe to call from several threads.
     /// </summary>
-    public class PersistentDictionary<TKey, TValue> : IDictionary<TKey, TValue>, IDisposable where TKey : IComparable<TKey>
+    public class PersistentDictionary<TKey, TValue> : IEnumerable<KeyValuePair<TKey, TValue>>, IDisposable where TKey : IComparable<TKey>
     {
-        private const byte cSet = 1;
-        private const byte cRemove = 2;
-
         private static readonly TypeConverter KeyConverter = TypeDescriptor.GetConverter(typeof(TKey));
         private static readonly TypeConverter ValueConverter = TypeDescriptor.GetConverter(typeof(TValue));
 
@@ -39,7 +36,7 @@ namespace Microsoft.Isam.Esent.Collections.Generic
             using (var writer = new BinaryWriter(File.Create(compactPath)))
             {
                 foreach (var entry in _entries)
-                    WriteRecord(writer, cSet, entry.Key, entry.Value);
+                    WriteRecord(writer, entry.Key, entry.Value);
             }
             if (File.Exists(journalPath))
                 File.Delete(journalPath);
@@ -57,14 +54,7 @@ namespace Microsoft.Isam.Esent.Collections.Generic
                 {
                     while (reader.BaseStream.Position < reader.BaseStream.Length)
                     {
-                        var operation = reader.ReadByte();
                         var key = (TKey)KeyConverter.ConvertFromInvariantString(reader.ReadString());
-                        if (operation == cRemove)
-                        {
-                            _entries.Remove(key);
-                            continue;
-                        }
-
                         var value = reader.ReadBoolean() ? (TValue)ValueConverter.ConvertFromInvariantString(reader.ReadString()) : default(TValue);
                         _entries[key] = value;
                     }
@@ -76,21 +66,17 @@ namespace Microsoft.Isam.Esent.Collections.Generic
             }
         }
 
-        private static void WriteRecord(BinaryWriter writer, byte operation, TKey key, TValue value)
+        private static void WriteRecord(BinaryWriter writer, TKey key, TValue value)
         {
-            writer.Write(operation);
             writer.Write(KeyConverter.ConvertToInvariantString(key));
-            if (operation == cRemove)
-                return;
-
             writer.Write(value != null);
             if (value != null)
                 writer.Write(ValueConverter.ConvertToInvariantString(value));
         }
 
-        private void Write(byte operation, TKey key, TValue value)
+        private void Write(TKey key, TValue value)
         {
-            WriteRecord(_writer, operation, key, value);
+            WriteRecord(_writer, key, value);
             _writer.Flush();
         }
 
@@ -102,7 +88,7 @@ namespace Microsoft.Isam.Esent.Collections.Generic
                 lock (_lock)
                 {
                     _entries[key] = value;
-                    Write(cSet, key, value);
+                    Write(key, value);
                 }
             }
         }
@@ -111,65 +97,18 @@ namespace Microsoft.Isam.Esent.Collections.Generic
 
         public ICollection<TValue> Values { get { lock (_lock) return _entries.Values.ToList(); } }
 
-        public int Count { get { lock (_lock) return _entries.Count; } }
-
-        public bool IsReadOnly => false;
-
         public void Add(TKey key, TValue value)
         {
             lock (_lock)
             {
                 _entries.Add(key, value);
-                Write(cSet, key, value);
+                Write(key, value);
             }
         }
-
-        public void Add(KeyValuePair<TKey, TValue> item) => Add(item.Key, item.Value);
 
         public bool ContainsKey(TKey key)
         {
             lock (_lock) return _entries.ContainsKey(key);
-        }
-
-        public bool Contains(KeyValuePair<TKey, TValue> item)
-        {
-            lock (_lock) return ((ICollection<KeyValuePair<TKey, TValue>>)_entries).Contains(item);
-        }
-
-        public bool TryGetValue(TKey key, out TValue value)
-        {
-            lock (_lock) return _entries.TryGetValue(key, out value);
-        }
-
-        public bool Remove(TKey key)
-        {
-            lock (_lock)
-            {
-                if (!_entries.Remove(key))
-                    return false;
-
-                Write(cRemove, key, default(TValue));
-                return true;
-            }
-        }
-
-        public bool Remove(KeyValuePair<TKey, TValue> item)
-        {
-            lock (_lock) return Contains(item) && Remove(item.Key);
-        }
-
-        public void Clear()
-        {
-            lock (_lock)
-            {
-                foreach (var key in _entries.Keys.ToList())
-                    Remove(key);
-            }
-        }
-
-        public void CopyTo(KeyValuePair<TKey, TValue>[] array, int arrayIndex)
-        {
-            lock (_lock) _entries.CopyTo(array, arrayIndex);
         }
 
         public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
