@@ -145,7 +145,7 @@ namespace PDFShared.Classes
 
 			try
 			{
-				value = Boolean.TryParse((String)Registry.GetValue(RegistryKeyName, "IncludeInputFiles", "True"), out value) ? value : true;
+				value = Boolean.TryParse((String)Registry.GetValue(Registry.CurrentUser.Name + @"\" + RegistryKeyName, "IncludeInputFiles", "True"), out value) ? value : true;
 			}
 			catch (Exception ex)
 			{
