@@ -339,12 +339,12 @@ namespace PDFShared.Classes
 		}
 
 		/// <summary>
-		/// Replaces each invalid path character with '-' and trims surrounding whitespace. Only
-		/// path characters are checked, not the wider set of invalid file-name characters.
+		/// Replaces each invalid file-name character, directory separators included, with '-'
+		/// and trims surrounding whitespace.
 		/// </summary>
 		internal static string SanitizeFileName(string name)
 		{
-			foreach (char invalidChar in Path.GetInvalidPathChars())
+			foreach (char invalidChar in Path.GetInvalidFileNameChars())
 			{
 				name = name.Replace(invalidChar, '-');
 			}
