@@ -106,7 +106,7 @@ namespace PDFShared.Classes
                     arguments = PropertyPlaceHolderHelper.GetWithPlaceHoldersReplaced(arguments, pdfInfo, processedDate);
                     arguments = EnvironmentVariablesHelper.GetWithPlaceHoldersReplaced(arguments);
 
-                    if (!isParamProvided) arguments = arguments.Replace(" ", String.Empty);
+                    if (!isParamProvided) arguments = arguments.Trim();
 
                     var startInfo = new ProcessStartInfo()
                     {

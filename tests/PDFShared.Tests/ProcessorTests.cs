@@ -247,14 +247,16 @@ namespace PDFShared.Tests
             Assert.EndsWith(".txt", Output().Single());
         }
 
-        [Fact]
-        public void ProgramRunsAfterTask()
+        [Theory]
+        [InlineData("\"")]
+        [InlineData("")]
+        public void ProgramRunsAfterTask(string quote)
         {
             string marker = Path.Combine(output, "..", "marker.pdf");
             ExecutionManager program = Task(profile.Tasks.Copy1).ExecutionManager;
             program.RunProgram = true;
             program.ProgramFullPath = "/bin/cp";
-            program.ProgramParameter = "\"" + ExecutionManager.cPlaceholderFullPath + "\" \"" + marker + "\"";
+            program.ProgramParameter = quote + ExecutionManager.cPlaceholderFullPath + quote + " " + quote + marker + quote;
             RunOnPdf("Invoice");
             for (int i = 0; i < 50 && !File.Exists(marker); i++) Thread.Sleep(100);
             Assert.True(File.Exists(marker));
