@@ -247,6 +247,9 @@ namespace PDFShared.Classes
                         Filter.IsValidProperty(pageRangeRestriction.SourceRestriction.TextNotToContain, pageText, Filter.ComparisonOperators.DoesNotContain, true) &&
                         GetIsValidPageExclusion(pageRangeRestriction, pageIndex, pageCount, pageText);
 
+                case PageRangeRestriction.PageSources.AllPages:
+                    return GetIsValidPageExclusion(pageRangeRestriction, pageIndex, pageCount, pageText);
+
                 // An unknown page source selects no pages, so the result text is empty but the
                 // call still returns true.
                 default:
@@ -290,16 +293,15 @@ namespace PDFShared.Classes
 
             if (!PDFDataDictionary.ContainsKey(key))
             {
-                DocumentPathQueue.Enqueue(path);
+                DocumentPathQueue.Enqueue(key);
 
                 // The cache holds at most 50 documents. The oldest entry is evicted first, in
                 // insertion order.
                 if (DocumentPathQueue.Count > 50)
                 {
-                    // The queue holds raw paths, so the dictionary key is rebuilt from the file's
-                    // current length and write time at eviction. Removing a key that is not
-                    // present does nothing.
-                    string path2 = GetKeyUsedForDictionary(DocumentPathQueue.Dequeue());
+                    // The queue holds the dictionary keys as stored, so eviction removes the same
+                    // key that was added. Removing a key that is not present does nothing.
+                    string path2 = DocumentPathQueue.Dequeue();
 
                     PDFDataDictionary.Remove(path2);
                 }
@@ -309,7 +311,7 @@ namespace PDFShared.Classes
                 // still be loaded and cached.
                 while (DocumentPathQueue.Count > 1 && PDFDataDictionary.Values.Sum(p => (long)p.FileContent.Length) > 1024L * 1024L * 1024L)
                 {
-                    string path2 = GetKeyUsedForDictionary(DocumentPathQueue.Dequeue());
+                    string path2 = DocumentPathQueue.Dequeue();
 
                     PDFDataDictionary.Remove(path2);
                 }

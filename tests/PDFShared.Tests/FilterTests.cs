@@ -23,6 +23,11 @@ namespace PDFShared.Tests
             Assert.False(profile.Filter.IsValidFile(new PDFInfo(letter, -1, out _, false), out message, out criteria));
             Assert.Equal(string.Empty, message);
             Assert.Equal(new List<Filter.Criteria> { Filter.Criteria.FileName }, criteria);
+
+            // A barcode condition looks at every page when its page restriction is left as it is.
+            profile.Filter.PDF_Barcode.Operator = BarcodeFilter.ComparisonOperators.MustContainBarcode;
+            string coded = ProcessorTests.MakePdf(Path.Combine(folder, "Invoice 13.pdf"), new[] { "Order" }, qrCodes: new[] { "PO-8842" });
+            Assert.True(profile.Filter.IsValidFile(new PDFInfo(coded, -1, out _, false), out message, out criteria), message);
         }
     }
 }

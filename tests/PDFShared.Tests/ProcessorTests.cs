@@ -276,7 +276,7 @@ namespace PDFShared.Tests
         /// </summary>
         internal static string MakePdf(string path, params string[] pages) => MakePdf(path, pages, null);
 
-        static string MakePdf(string path, string[] pages, string attachment = null, string[] bookmarks = null, string[] qrCodes = null)
+        internal static string MakePdf(string path, string[] pages, string attachment = null, string[] bookmarks = null, string[] qrCodes = null)
         {
             var objects = new List<string>() { null, null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
             int Add(string body) { objects.Add(body); return objects.Count; }
