@@ -245,9 +245,9 @@ namespace PDFShared.Classes
         /// <returns></returns>
         public List<FieldData> GetFieldListOrdered()
         {
-            // Sorts by page, then by rectangle top, then by left, using PDF page coordinates as
-            // they stand.
-            return Fields.OrderBy(z => z.PageIndex).ThenBy(z => z.Rect.top).ThenBy(z => z.Rect.left).ToList();
+            // Sorts by page, then from the top of the page down (PDF y coordinates grow upward),
+            // then by left.
+            return Fields.OrderBy(z => z.PageIndex).ThenByDescending(z => z.Rect.top).ThenBy(z => z.Rect.left).ToList();
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace PDFShared.Classes
             {
                 var field = Field as PdfCheckBoxField;
                 ret.Type = FieldData.FieldTypes.CheckBox;
-                ret.Value = field.Value = field.Value.ToLower() == "off" ? AppData.Translate(TranslationKeys.Word_Yes) : AppData.Translate(TranslationKeys.Word_No);
+                ret.Value = field.Value.ToLower() == "off" ? AppData.Translate(TranslationKeys.Word_No) : AppData.Translate(TranslationKeys.Word_Yes);
                 ret.Name = GetFieldName(field);
             }
             else if(Field is PdfRadioButtonField)
