@@ -51,9 +51,8 @@ public class PDFImagesProvider()
                         bmp.FillRect(0, 0, w, h, Patagames.Pdf.FS_COLOR.Transparent);
                         page.Render(bmp, 0, 0, w, h, PageRotate.Normal, RenderFlags.FPDF_PRINTING | RenderFlags.FPDF_ANNOT);
                         (bmp.Image as Bitmap).SetResolution(targetDPI, targetDPI);
-                        // GetTempFileName creates an empty file. The PNG is written to a separate
-                        // path formed by appending ".png".
-                        filePaths.Add(Path.GetTempFileName() + ".png"); 
+                        // The PNG is written to a uniquely named file in the temp folder.
+                        filePaths.Add(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png")); 
                         bmp.Image.Save(filePaths.Last(), ImageFormat.Png);
                     }
                 }
