@@ -539,9 +539,9 @@ namespace PDFShared.Classes
 		public string GetDateValues(PDFInfo pdfInfo, CultureInfo cultureInfo)
 		{
 			// When the metadata has no modification date, which shows as DateTime.MinValue, a dash
-			// is put in its place. The line order is modification date, then creation date, but
-			// GetDateCaption lists creation first.
-			string value = ((pdfInfo.Metadata.ModificationDate != DateTime.MinValue) ? pdfInfo.Metadata.ModificationDate.ToString(cultureInfo) : PDFKeys.cDashCharacter.GetIfContained(599489991)).ToString(cultureInfo) + Environment.NewLine + pdfInfo.DateCreated.ToString(cultureInfo);
+			// is put in its place. The line order is creation date, then modification date, as in
+			// GetDateCaption.
+			string value = pdfInfo.DateCreated.ToString(cultureInfo) + Environment.NewLine + ((pdfInfo.Metadata.ModificationDate != DateTime.MinValue) ? pdfInfo.Metadata.ModificationDate.ToString(cultureInfo) : PDFKeys.cDashCharacter.GetIfContained(599489991)).ToString(cultureInfo);
 			return ReplaceWhiteSpace(value);
 		}
 		public static string GetData1Caption()
@@ -573,24 +573,23 @@ namespace PDFShared.Classes
 		private string GetStatusCaptionExtended(ItemProcessType itemProcessType)
 		{
 			string text = string.Empty;
-			// The value side writes a single line for all four failure flags together, but this
-			// side writes one line per flag. With two or more flags set, the lines after them no
-			// longer match.
+			// The value side writes a single line for all four failure flags together, so this
+			// side writes one line, for the first flag that is set.
 			if (GroupBuildingFailed)
 			{
 				AppendLine("GroupBuildingFailed".PDFTransTerm() + PDFKeys.cCaptionColonSeparator.GetIfContained(599466689));
 			}
 			// The same caption text is used as for GroupBuildingFailed. The line is still needed
 			// so that the caption lines keep matching the value lines.
-			if (GroupDataExtractionFailed)
+			else if (GroupDataExtractionFailed)
 			{
 				AppendLine("GroupBuildingFailed".PDFTransTerm() + PDFKeys.cCaptionColonSeparator.GetIfContained(599466689));
 			}
-			if (ReadingMetadataFailed)
+			else if (ReadingMetadataFailed)
 			{
 				AppendLine("MetadataReadFailed".PDFTransTerm() + PDFKeys.cCaptionColonSeparator.GetIfContained(599466689));
 			}
-			if (ReadingDocumentTextFailed)
+			else if (ReadingDocumentTextFailed)
 			{
 				AppendLine("ReadTextFailed".PDFTransTerm() + PDFKeys.cCaptionColonSeparator.GetIfContained(599466689));
 			}
@@ -936,7 +935,7 @@ namespace PDFShared.Classes
 			string value = (pdfInfo.Metadata.AttachmentNames.Any() ? string.Join(PDFKeys.cSemicolon.GetIfContained(599468273), pdfInfo.Metadata.AttachmentNames) : PDFKeys.cDashCharacter.GetIfContained(599489991));
 			// File size is shown in kibibytes, rounded with decimal Math.Round, which uses
 			// banker's rounding by default. Example: 1536 bytes gives 1.5, which rounds to 2.
-			return ReplaceWhiteSpace(ShortenValue(format, value) + Environment.NewLine + Math.Round((decimal)pdfInfo.FileSize / 1024m).ToString(PDFKeys.cNumberFormat_EN_CA_X_0_Y.GetIfContained(599474744)) + PDFKeys.cWhiteSpaceCharacter.GetIfContained(599474737));
+			return ReplaceWhiteSpace(Math.Round((decimal)pdfInfo.FileSize / 1024m).ToString(PDFKeys.cNumberFormat_EN_CA_X_0_Y.GetIfContained(599474744)) + PDFKeys.cWhiteSpaceCharacter.GetIfContained(599474737) + Environment.NewLine + ShortenValue(format, value));
 		}
 		/// <summary>
 		/// Precedence is Error, then NoText, then NoMatch, then Success, then NotOverwritten, else
