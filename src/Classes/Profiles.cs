@@ -384,6 +384,7 @@ namespace PDFShared.Classes
 
                 // Add assigns a new id, creation time and secondary ids before the copy is saved.
                 Add(profile);
+                profile = List.Last();
                 Save();
             }
             catch (Exception e)

@@ -43,6 +43,7 @@ namespace PDFShared.Tests
             Profile copy = profiles.AddCopy(upgraded);
 
             Assert.Equal(("Invoices (copy 2)", 5), (copy.General.Name, copy.General.Id));
+            Assert.Same(copy, profiles.List.Last());
             Assert.Equal(new[] { "Invoices (copy 1)", "Invoices (copy 2)" }, Profiles.Load().List.Select(p => p.General.Name));
         }
 
