@@ -22,7 +22,7 @@ namespace PDFShared.Classes
             if (string.IsNullOrWhiteSpace(recipientList)) { return recipientList; }
 
             //Special case for recipient list.  This one has special syntax.
-            foreach(var ql in _Options.Options.Instance.DynamicQueryLists.Items)
+            foreach(var ql in _Options.Options.Instance.DynamicQueryLists.Items.OrderByDescending(q => placeholder(q).Length))
             {
                 var recipientListPlaceholder = placeholder(ql);
                 if (!recipientList.Contains(recipientListPlaceholder)) continue;
