@@ -406,7 +406,7 @@ namespace PDFShared.Classes
                                 {
                                     string value = match.Groups[g].Value.Trim();
 
-                                    string replaceFlag = string.Format(TextConstants.MULTIPLE_FLAG, GenerationIndex, g + startOfReplaceMultipile);
+                                    string replaceFlag = string.Format(TextConstants.MULTIPLE_FLAG, sMan.GenerationIndex, g + startOfReplaceMultipile);
                                     item.Subfolders = item.Subfolders.Replace(replaceFlag, value);
 
                                     replaceFlag = string.Format(TextConstants.OUTPUT_FLAG, g + startOfReplaceMultipile);
@@ -416,7 +416,7 @@ namespace PDFShared.Classes
                                 item.Subfolders = item.Subfolders.Replace(pattern3, string.Empty);
 
                                 //Advance this counter so that each replacement is uniquely enumerated
-                                item.GenerationIndex++;
+                                item.GenerationIndex = sMan.GenerationIndex + 1;
 
                                 queue.Enqueue(item);
                                 hashSet.Add(match.Value);
