@@ -14,7 +14,7 @@ namespace PDFShared.Classes._Data
         /// <returns>Return IronBarCode.BarcodeEncoding.</returns>
         public static BarcodeEncoding GetBarcodeEncodingFromFormat(Formats format)
         {
-            // A Formats value without a case here, PharmaCode included, falls through to the
+            // A Formats value without a case here falls through to the
             // default and is read as QRCode.
             switch (format)
             {
@@ -39,6 +39,7 @@ namespace PDFShared.Classes._Data
                 // IntelligentMail is the one name that differs between the two sides: the library
                 // calls it OneCode. The reverse method maps it back the same way.
                 case Formats.IntelligentMail: return BarcodeEncoding.OneCode;
+                case Formats.PharmaCode: return BarcodeEncoding.PharmaCode;
                 case Formats.Code128GS1: return BarcodeEncoding.Code128GS1;
                 // An out-of-range integer cast to Formats also lands here. The caller gets QRCode
                 // and cannot tell that the input was unmatched.
@@ -55,9 +56,8 @@ namespace PDFShared.Classes._Data
         /// <returns>Return Barcode.Formats.</returns>
         public static Formats GetFormatFromBarcodeEncoding(BarcodeEncoding encoding)
         {
-            // This is the inverse of GetBarcodeEncodingFromFormat for the twenty shared cases, so
-            // a round trip keeps those values. PharmaCode does not survive a round trip: it
-            // becomes QRCode.
+            // This is the inverse of GetBarcodeEncodingFromFormat, so a round trip keeps the
+            // values.
             switch (encoding)
             {
                 case BarcodeEncoding.Codabar: return Formats.Codabar;
@@ -79,6 +79,7 @@ namespace PDFShared.Classes._Data
                 case BarcodeEncoding.MaxiCode: return Formats.MaxiCode;
                 case BarcodeEncoding.QRCode: return Formats.QRCode;
                 case BarcodeEncoding.OneCode: return Formats.IntelligentMail;
+                case BarcodeEncoding.PharmaCode: return Formats.PharmaCode;
                 case BarcodeEncoding.Code128GS1: return Formats.Code128GS1;
                 // Any library encoding not listed above comes back as QRCode. Two different
                 // unmatched encodings therefore map to the same Formats value.
@@ -95,8 +96,7 @@ namespace PDFShared.Classes._Data
         /// <returns>Return string.</returns>
         public static string GetFormatDescription(Formats format)
         {
-            // Unlike the encoding mapping, this switch also covers PharmaCode. A description can
-            // therefore exist for a format that the encoding mapping sends to QRCode.
+            // Like the encoding mapping, this switch also covers PharmaCode.
             switch (format)
             {
                 case Formats.Codabar: return Resources.FormatDescCodabar;
