@@ -29,7 +29,7 @@ namespace PDFShared.Classes._Data
             string listText = GetListText(queryList);
             if (string.IsNullOrWhiteSpace(listText)) return values;
             // The header row has already been dropped by GetListText, so every line here is data.
-            values = listText.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            values = GetTextAsStringList(listText);
             // The list is parsed as CSV only if some line contains the separator. Otherwise each
             // whole line is taken as one entry.
             if (!string.IsNullOrEmpty(queryList.ListSeparator) && values.Any(x => x.Contains(queryList.ListSeparator)))
@@ -48,7 +48,7 @@ namespace PDFShared.Classes._Data
             List<string> values = new List<string>();
             string listText = GetListText(queryList);
             if (string.IsNullOrWhiteSpace(listText)) return values;
-            values = listText.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            values = GetTextAsStringList(listText);
             if (!string.IsNullOrEmpty(queryList.ListSeparator) && values.Any(x => x.Contains(queryList.ListSeparator)))
             {
                 // Passing false reads both columns so that Item2 holds the result field.
@@ -112,6 +112,7 @@ namespace PDFShared.Classes._Data
                         try
                         {
                           
+                            if (queryList.HasHeader && csv.Read()) csv.ReadHeader();
                             while (csv.Read())
                             {
                                 // The query stores column indexes as 1-based, and GetField is
