@@ -520,7 +520,7 @@ namespace PDFShared.Classes._Data
             {
                 c = ' ';
 
-                char[] chars = _extractedText.ToCharArray();
+                char[] chars = (_extractedText ?? string.Empty).ToCharArray();
 
                 // Positions are 1-based from either end. For "ABC", FromStart 1 gives index 0
                 // ('A') and FromEnd 1 gives index 2 ('C'). Number 0 gives -1 from the start and 3
@@ -667,7 +667,7 @@ namespace PDFShared.Classes._Data
         {
             // After this step no plain apostrophe is left. Any apostrophe found below must come
             // from a typographic one.
-            _extractedText = _extractedText.Replace("'", ".");
+            _extractedText = (_extractedText ?? string.Empty).Replace("'", ".");
 
             _extractedText = _extractedText.Replace("’", "'");
 
