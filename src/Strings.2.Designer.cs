@@ -624,15 +624,6 @@ namespace PDFShared {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Last try.
-        /// </summary>
-        internal static string Last_Try {
-            get {
-                return ResourceManager.GetString("Last_Try", resourceCulture);
-            }
-        }
-        
-        /// <summary>
         ///   Looks up a localized string similar to Next try.
         /// </summary>
         internal static string Next_Try {

@@ -505,12 +505,6 @@ namespace PDFShared {
                 }
             }
             
-            internal static string Last_Try {
-                get {
-                    return global::PDFShared.Strings.Last_Try;
-                }
-            }
-            
             internal static string Next_Try {
                 get {
                     return global::PDFShared.Strings.Next_Try;

@@ -171,9 +171,9 @@ namespace PDFShared.Classes._Retry
         /// </summary>
         public static string GetLogItemCaption()
         {
-            return ReplaceWhiteSpace($"{Resources.Strings.Last_Try}: " + Environment.NewLine +
+            return ReplaceWhiteSpace($"{Resources.Strings.Next_Try}: " + Environment.NewLine +
 
-                                     $"{Resources.Strings.Next_Try}: ");
+                                     $"{Resources.Strings.Remaining_Tries}: ");
         }
 
         public static string GetLogItemValuesWithNoFurtherTries()
