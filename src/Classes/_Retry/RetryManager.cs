@@ -83,9 +83,9 @@ namespace PDFShared.Classes._Retry
                     break;
 
                 case ProcessScopes.Secondary:
-                    // Always true here, so only Secondary and the cases above set the flag; any
-                    // other scope leaves it false and no task runs.
-                    isSecondaryMethod = errorInfo.ProcessScope == ProcessScopes.Secondary;
+                    // Only tasks of the secondary scope run again; the primary scope already
+                    // succeeded. Any other error scope leaves the flag false and no task runs.
+                    isSecondaryMethod = processScope == ProcessScopes.Secondary;
                     break;
             }
 
