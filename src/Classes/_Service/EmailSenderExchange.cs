@@ -29,12 +29,12 @@ namespace PDFShared.Classes._Service
             bcc = RecipientListHelper.GetWithPlaceholdersReplaced(bcc);
             bcc = bcc.Replace(';', ',');
 
-            cc.Split(new[] { ";" }, System.StringSplitOptions.RemoveEmptyEntries).ToList().ForEach(emailAddress =>
+            cc.Split(new[] { ";", "," }, System.StringSplitOptions.RemoveEmptyEntries).ToList().ForEach(emailAddress =>
             {
                 email.CcRecipients.Add(new EmailAddress(emailAddress));
             });
 
-            bcc.Split(new[] { ";" }, System.StringSplitOptions.RemoveEmptyEntries).ToList().ForEach(emailAddress =>
+            bcc.Split(new[] { ";", "," }, System.StringSplitOptions.RemoveEmptyEntries).ToList().ForEach(emailAddress =>
             {
                 email.BccRecipients.Add(new EmailAddress(emailAddress));
             });
