@@ -37,9 +37,9 @@ namespace PDFShared.Classes._Service
 
             // Blocks the caller until the send finishes. SendAsync catches every exception itself,
             // so WaitAll does not throw, and failures are only recorded on taskData.
-            // ConfigureAwait(false) inside keeps the continuation off the caller's synchronization
+            // Task.Run starts the send on the thread pool, away from the caller's synchronization
             // context, so blocking here does not deadlock a UI thread.
-            Task.WaitAll(new Task[] { SendAsync() });
+            Task.WaitAll(new Task[] { Task.Run(SendAsync) });
         }
 
         private static async Task SendWithSMTPClientAsync(TaskObjects taskObjects, TaskDataSendEmail taskData, TaskSettingsSendEmail taskSettings, List<string> tempFilesToDelete)
@@ -61,8 +61,8 @@ namespace PDFShared.Classes._Service
             bcc = RecipientListHelper.GetWithPlaceholdersReplaced(bcc);
             bcc = bcc.Replace(';', ',');
 
-            var ccRecipients = cc.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList().Select(MimeKit.MailboxAddress.Parse);
-            var bccRecipients = bcc.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList().Select(MimeKit.MailboxAddress.Parse);
+            var ccRecipients = cc.Split(new[] { ";", "," }, StringSplitOptions.RemoveEmptyEntries).ToList().Select(MimeKit.MailboxAddress.Parse);
+            var bccRecipients = bcc.Split(new[] { ";", "," }, StringSplitOptions.RemoveEmptyEntries).ToList().Select(MimeKit.MailboxAddress.Parse);
 
             if (!string.IsNullOrEmpty(cc))
             {
@@ -185,7 +185,12 @@ namespace PDFShared.Classes._Service
 
             message.Body = builder.ToMessageBody();
 
-            var (_, response, _) = await SendMessage(sendSettings, message);
+            var (success, response, errorMessage) = await SendMessage(sendSettings, message);
+
+            if (!success && !string.IsNullOrEmpty(errorMessage))
+            {
+                throw new Exception(errorMessage);
+            }
 
             return GetResponseFormatted(response);
         }
@@ -291,7 +296,7 @@ namespace PDFShared.Classes._Service
                 }
             }
 
-            var task = SendMessageAsync();
+            var task = Task.Run(SendMessageAsync);
 
             Task.WaitAll(task);
 
@@ -323,7 +328,7 @@ namespace PDFShared.Classes._Service
                 }
             }
 
-            Task.WaitAll(new Task[] { SendAsync() });
+            Task.WaitAll(new Task[] { Task.Run(SendAsync) });
         }
 
         private static async Task SendHTMLMessageAsync(List<string> recipients, string subject, string body, SendSettings sendSettings, string attachmentPath = null)
