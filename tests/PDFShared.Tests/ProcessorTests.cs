@@ -189,6 +189,7 @@ namespace PDFShared.Tests
             transmissions.SenderEmailAddress = "from@example.com";
             TaskSettingsSendEmail email = Task(profile.Tasks.SendEmail1);
             email.RecipientPlaceholder = "to@example.com";
+            email.CC = "cc1@example.com; cc2@example.com";
             email.Subject = "Invoice";
             email.Message = "See attachment";
 
@@ -196,6 +197,7 @@ namespace PDFShared.Tests
             server.Join(10000);
             listener.Stop();
             Assert.Contains("RCPT TO:<to@example.com>", received);
+            Assert.Contains("RCPT TO:<cc2@example.com>", received);
             Assert.Contains("doc.pdf", received);
         }
 

@@ -31,8 +31,8 @@ namespace PDFShared.Classes._Service {
             bccRecipients = DataPlaceHolderHelper.GetWithPlaceHoldersReplaced(bccRecipients, taskObjects.ExtractionResults);
             bccRecipients = RecipientListHelper.GetWithPlaceholdersReplaced(bccRecipients);
             bccRecipients = bccRecipients.Replace(';', ',');
-            List<MailboxAddress> mailBoxCCAddresses = ccRecipients.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList().Select(eMailString => MailboxAddress.Parse(eMailString)).ToList();
-            List<MailboxAddress> mailBoxBCCAddresses = bccRecipients.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).ToList().Select(eMailString => MailboxAddress.Parse(eMailString)).ToList();
+            List<MailboxAddress> mailBoxCCAddresses = ccRecipients.Split(new[] { ";", "," }, StringSplitOptions.RemoveEmptyEntries).ToList().Select(eMailString => MailboxAddress.Parse(eMailString)).ToList();
+            List<MailboxAddress> mailBoxBCCAddresses = bccRecipients.Split(new[] { ";", "," }, StringSplitOptions.RemoveEmptyEntries).ToList().Select(eMailString => MailboxAddress.Parse(eMailString)).ToList();
 
             // The recorded recipient text also lists CC and BCC, so the stored record shows every
             // address the message went to.
