@@ -150,6 +150,7 @@ namespace PDFShared.Classes._Service
 					if (!string.IsNullOrEmpty(errorMsg))
 					{
 						ReportFileGroupError(processData, pdfInfo, errorMsg, errorProfile);
+						groupingStatus = GroupingStatus.Failure;
 					}
 					else
 					{
@@ -242,6 +243,9 @@ namespace PDFShared.Classes._Service
 											out string							errorMsg)
 		{
 			errorMsg = string.Empty;
+
+			var
+				failedErrorMsg = string.Empty;
 				
 			foreach (Profile profile in processData.GetProfilesWithAFileGroup())
 			{
@@ -304,7 +308,7 @@ namespace PDFShared.Classes._Service
 					{
 						// After a cancellation the error is neither logged nor reported, and
 						// errorMsg may stay empty, so the method can return true.
-						if (primaryFileGroupManager != null && !primaryFileGroupManager.Cancelled)
+						if (primaryFileGroupManager == null || !primaryFileGroupManager.Cancelled)
 						{
 							errorMsg = (ex.InnerException ?? ex).Message;
 
@@ -321,13 +325,17 @@ namespace PDFShared.Classes._Service
 
 						processData.SubgroupInfos.Clear();
 
-						if (primaryFileGroupManager?.Cancelled == false && !string.IsNullOrEmpty(errorMsg))
+						if (primaryFileGroupManager?.Cancelled != true && !string.IsNullOrEmpty(errorMsg))
 						{
 							ReportFileGroupError(processData, pdfInfo, errorMsg, profile);
 						}
+
+						failedErrorMsg = string.IsNullOrEmpty(errorMsg) ? failedErrorMsg : errorMsg;
 					}
 				}
 			}
+
+			errorMsg = failedErrorMsg;
 
 			return string.IsNullOrEmpty(errorMsg);
 		}
