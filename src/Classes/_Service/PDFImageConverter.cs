@@ -103,7 +103,18 @@ namespace PDFShared.Classes._Service
                 image = image.Clone(rec, format);
             }
 
-            GetPdfFormat(image, out BitmapFormats pdfFormat, out int[] palette);
+            BitmapFormats pdfFormat;
+            int[] palette;
+            try
+            {
+                GetPdfFormat(image, out pdfFormat, out palette);
+            }
+            catch(System.Exception)
+            {
+                // Pixel formats without a direct PDF bitmap mapping are cloned to 24bpp RGB.
+                image = image.Clone(new RectangleF(0, 0, image.Width, image.Height), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                GetPdfFormat(image, out pdfFormat, out palette);
+            }
 
             // The PdfBitmap is built over the locked Scan0 pointer, which is released again right
             // after construction.
