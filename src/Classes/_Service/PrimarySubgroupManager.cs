@@ -228,11 +228,12 @@ namespace PDFShared.Classes._Service
                     {
                         var dataExtractionResultForfile = dataExtractionResultsForfile.FirstOrDefault(dataExtractionResult => dataExtractionResult.Rule.General.Id == checkedRuleInfo.ID
                                                                                                           || dataExtractionResult.Rule.General.Name == checkedRuleInfo.Name);
-                        if (dataExtractionResultForfile != null)
+                        if (dataExtractionResultForfile != null
+                            && _expectedValueByRuleInfo.TryGetValue(checkedRuleInfo, out var expectedValue))
                         {
-                            // Throws if the first PDF lacked this rule, since the expected-value
+                            // Rules the first PDF lacked are skipped, since the expected-value
                             // map only holds rules found there.
-                            isMatchingFile &= _expectedValueByRuleInfo[checkedRuleInfo] == dataExtractionResultForfile.Value;
+                            isMatchingFile &= expectedValue == dataExtractionResultForfile.Value;
                         }
                     }
                     if (isMatchingFile)
