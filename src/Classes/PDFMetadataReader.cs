@@ -86,8 +86,8 @@ namespace PDFShared.Classes
         }
 
         /// <summary>
-        /// The keys of the document's name tree of embedded files (its root, or its first kid, as
-        /// the attachment saving task reads it).
+        /// The keys of the document's name tree of embedded files, from every leaf, as the
+        /// attachment saving task reads it.
         /// </summary>
         private static List<string> GetEmbeddedFileNames(PdfDocument doc)
         {
@@ -99,22 +99,42 @@ namespace PDFShared.Classes
                 return names;
             }
 
-            if (!embeddedFilesDict.ContainsKey("Names") && embeddedFilesDict.ContainsKey("Kids") &&
-                embeddedFilesDict["Kids"].GetDirect() is PdfTypeArray kids && kids.Count > 0)
+            foreach (PdfTypeDictionary leaf in GetNameTreeLeaves(embeddedFilesDict))
             {
-                embeddedFilesDict = kids[0].GetDirect() as PdfTypeDictionary;
-            }
-
-            if (embeddedFilesDict != null && embeddedFilesDict.ContainsKey("Names") && embeddedFilesDict["Names"].GetDirect() is PdfTypeArray nameArray)
-            {
-                // The array alternates name and file specification.
-                for (int i = 0; i < nameArray.Count; i += 2)
+                if (leaf["Names"].GetDirect() is PdfTypeArray nameArray)
                 {
-                    names.Add(nameArray[i].As<PdfTypeString>().UnicodeString);
+                    // The array alternates name and file specification.
+                    for (int i = 0; i < nameArray.Count; i += 2)
+                    {
+                        names.Add(nameArray[i].As<PdfTypeString>().UnicodeString);
+                    }
                 }
             }
 
             return names;
+        }
+
+        /// <summary>
+        /// The nodes of a name tree that hold a Names array: the root itself, or the leaves found
+        /// below its Kids, in order.
+        /// </summary>
+        internal static List<PdfTypeDictionary> GetNameTreeLeaves(PdfTypeDictionary node)
+        {
+            List<PdfTypeDictionary> leaves = new List<PdfTypeDictionary>();
+
+            if (node != null && node.ContainsKey("Names"))
+            {
+                leaves.Add(node);
+            }
+            else if (node != null && node.ContainsKey("Kids") && node["Kids"].GetDirect() is PdfTypeArray kids)
+            {
+                foreach (PdfTypeBase kid in kids)
+                {
+                    leaves.AddRange(GetNameTreeLeaves(kid.GetDirect() as PdfTypeDictionary));
+                }
+            }
+
+            return leaves;
         }
     }
 }

@@ -92,10 +92,9 @@ namespace PDFShared.Tasks1
             }
 
             /// <summary>
-            /// Collects every embedded file into a list of (name, bytes) pairs. Only the first Kids
-            /// child of the EmbeddedFiles name tree is read, so deeper or sibling nodes are not
-            /// visited. Annotation attachments are appended after embedded files, and the same file
-            /// may appear twice if it is both embedded and attached.
+            /// Collects every embedded file into a list of (name, bytes) pairs, from every leaf of
+            /// the EmbeddedFiles name tree. Annotation attachments are appended after embedded
+            /// files, and the same file may appear twice if it is both embedded and attached.
             /// </summary>
             private List<(string attachmentName, byte[] content)> GetAttachments(TaskObjects to)
             {
@@ -127,20 +126,7 @@ namespace PDFShared.Tasks1
                                 var embeddedFilesDict = nameDict["EmbeddedFiles"].GetDirect() as PdfTypeDictionary;
                                 if (embeddedFilesDict != null)
                                 {
-                                    PdfTypeDictionary embeddedDict = null;
-                                    if (embeddedFilesDict.ContainsKey("Names"))
-                                        embeddedDict = embeddedFilesDict;
-                                    else if (embeddedFilesDict.ContainsKey("Kids"))
-                                    {
-                                        var kids = embeddedFilesDict["Kids"].GetDirect() as PdfTypeArray;
-                                        if (kids != null)
-                                        {
-                                            if (kids.Any())
-                                                embeddedDict = kids.First().As<PdfTypeDictionary>();
-                                        }
-                                    }
-
-                                    if (embeddedDict != null)
+                                    foreach (var embeddedDict in PDFMetadataReader.GetNameTreeLeaves(embeddedFilesDict))
                                     {
                                         if (embeddedDict.ContainsKey("Names"))
                                         {

@@ -91,27 +91,26 @@ namespace PDFShared.Classes._Service._Task {
                             using (var namesDic = pdfDocument.Root["Names"].As<PdfTypeDictionary>()) {
                                 if (namesDic.ContainsKey("EmbeddedFiles")) {
                                     using (var embFilesDic = namesDic["EmbeddedFiles"].As<PdfTypeDictionary>()) {
-                                        PdfTypeDictionary dictNames = null;
+                                        var leaves = new List<PdfTypeDictionary>();
                                         if (embFilesDic.ContainsKey("Names")) {
                                             // A flat name tree keeps its Names array directly on
                                             // the root node.
-                                            dictNames = embFilesDic;
+                                            leaves.Add(embFilesDic);
                                         }
                                         else if (embFilesDic.ContainsKey("Kids")) {
-                                            // For a tree split into Kids, only the first child is
-                                            // read, so entries in further children are not
-                                            // returned.
+                                            // For a tree split into Kids, every child is walked
+                                            // down to its leaf nodes holding Names arrays.
                                             var kids = embFilesDic["Kids"] as PdfTypeArray;
 
                                             if (kids != null) {
-                                                if (kids.Any()) {
-                                                    dictNames = kids.First().As<PdfTypeDictionary>();
+                                                foreach (var kid in kids) {
+                                                    CollectNameLeaves(kid.As<PdfTypeDictionary>(), leaves);
                                                 }
                                                 kids.Dispose();
                                             }
                                         }
 
-                                        if (dictNames != null) {
+                                        foreach (var dictNames in leaves) {
                                             using (var names = dictNames["Names"].As<PdfTypeArray>()) {
                                                 // The Names array alternates name string and file
                                                 // specification, hence the step of two; an odd count
@@ -188,6 +187,21 @@ namespace PDFShared.Classes._Service._Task {
             }
 
             return fileNames;
+        }
+
+        private static void CollectNameLeaves(PdfTypeDictionary node, List<PdfTypeDictionary> leaves) {
+            if (node.ContainsKey("Names")) {
+                leaves.Add(node);
+            }
+            else if (node.ContainsKey("Kids")) {
+                var kids = node["Kids"] as PdfTypeArray;
+                if (kids != null) {
+                    foreach (var kid in kids) {
+                        CollectNameLeaves(kid.As<PdfTypeDictionary>(), leaves);
+                    }
+                    kids.Dispose();
+                }
+            }
         }
     }
 }
