@@ -75,9 +75,9 @@ namespace PDFShared
                     }
                 }
 
-                // The page that stopped the run is pulled into this batch when the batch's last
-                // page has no barcode. The barcode page then closes the batch.
-                if (this.pageNumberQueue.Any() && !this.HasBarcode(newBatch.Last()))
+                // The page that stopped the run is pulled into this batch when the run was
+                // stopped by a following page. The barcode page then closes the batch.
+                if (this.pageNumberQueue.Any() && candidates.Count > newBatch.Count)
                 {
                     var currentPageNumberToInclude = this.pageNumberQueue.Dequeue();
                     newBatch.Add(currentPageNumberToInclude);
