@@ -100,6 +100,10 @@ namespace PDFShared
 
         private bool HasValidDataExtraction(int invoiceStartPage, PdfDocument tempDocument, out string errorMessage)
         {
+            while (tempDocument.Pages.Count > 0)
+            {
+                tempDocument.Pages.DeleteAt(tempDocument.Pages.Count - 1);
+            }
             // ImportPages takes a 1-based page range string, so page index 0 is imported as "1".
             tempDocument.Pages.ImportPages(_sourceDocument, $"{invoiceStartPage + 1}", tempDocument.Pages.Count);
             if (_taskObjects.DataExtractionManager.TryGetDataExtractionResults(_profile, _taskObjects.PDFInfo, tempDocument, _extractionRules, out List<DataExtractionResult> results, out errorMessage) && results.Any())
