@@ -28,6 +28,10 @@ namespace PDFShared
             while (_pageQueue.Any())
             {
                 var roundBatch = new List<int> { _pageQueue.Dequeue() };
+                if (!ShouldAddPage(roundBatch))
+                {
+                    continue;
+                }
                 var batch = new List<int>(roundBatch);
 
                 var addPage = true;
