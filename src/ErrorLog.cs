@@ -126,7 +126,7 @@ namespace PDFShared
             catch ( Exception ex )
             {
                 errorLog = new ErrorLog();
-                errorLog.Add(new ErrorLogItem(ex) {ApplicationName = applicationName});
+                errorLog.Items.Add(new ErrorLogItem(ex) {ApplicationName = applicationName});
             }
             return errorLog ?? new ErrorLog();
         }
