@@ -26,7 +26,7 @@ namespace PDFShared
 
     internal static void OnModuleLoad()
     {
-      AppDomain.CurrentDomain.ResourceResolve += OnResolveEvent;
+      AppDomain.CurrentDomain.AssemblyResolve += OnResolveEvent;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
