@@ -90,17 +90,11 @@ internal sealed class SaveAttachmentsTask : TaskBase {
 
             if (document.Root.ContainsKey("Names") && document.Root!["Names"].As<PdfTypeDictionary>().ContainsKey("EmbeddedFiles")) {
                 var embed = document.Root!["Names"].As<PdfTypeDictionary>()["EmbeddedFiles"].As<PdfTypeDictionary>();
-                PdfTypeDictionary? embedInner = null;
-                if (embed.ContainsKey("Names"))
-                    embedInner = embed;
-                else if (embed.ContainsKey("Kids")) {
-                    // Only the first kid of the name tree is read, so entries in further kids are
-                    // not returned.
-                    if (embed["Kids"] is PdfTypeArray kids && kids.Any())
-                        embedInner = kids.First().As<PdfTypeDictionary>();
-                }
+                // Every leaf of the name tree is read, including those below intermediate nodes.
+                var leaves = new List<PdfTypeDictionary>();
+                CollectNameLeaves(embed, leaves);
 
-                if (embedInner != null) {
+                foreach (var embedInner in leaves) {
                     var embedArray = embedInner["Names"].As<PdfTypeArray>();
                     // The Names array alternates key and file spec, so it is walked in pairs:
                     // index 0 is a name, index 1 its dictionary.
@@ -147,5 +141,16 @@ internal sealed class SaveAttachmentsTask : TaskBase {
                 document.Dispose();
         }
         return attachments;
+    }
+
+    private static void CollectNameLeaves(PdfTypeDictionary? node, List<PdfTypeDictionary> leaves) {
+        if (node == null)
+            return;
+        if (node.ContainsKey("Names"))
+            leaves.Add(node);
+        else if (node.ContainsKey("Kids") && node["Kids"] is PdfTypeArray kids) {
+            foreach (var kid in kids)
+                CollectNameLeaves(kid.As<PdfTypeDictionary>(), leaves);
+        }
     }
 }
