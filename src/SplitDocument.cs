@@ -146,8 +146,10 @@ namespace PDFShared
         else
         {
           // This reopens the source file, so exclusions applied to the in-memory source before
-          // splitting do not carry over to this copy.
+          // splitting are applied again to this copy so that batch indices match.
           newDocument = PDFDataProvider.Instance.GetDocument(current.PDFInfo.CurrentPath.GetFullPath(), out _);
+          if (settings.Exclusions.ExclusionTime == SplittingSettings.ExclusionSettings.ExclusionTimes.BeforeSplitting)
+            ApplyExclusionsForPagesIndividually(settings.Exclusions, newDocument);
           // Pages are deleted from the highest index down so that deleting one does not shift the
           // indices still to be deleted.
           var pagesWithoutSplitPages = Enumerable.Range(0, newDocument.Pages.Count).Except(indices.Select(i => i)).OrderByDescending(i => i).ToList();
@@ -156,7 +158,7 @@ namespace PDFShared
             // Form controls on the page are removed and the page flattened before deleting it so
             // that no form fields of deleted pages remain in the new document.
             PdfControlCollections controls = newDocument.FormFill.InterForm.GetPageControls(newDocument.Pages[pageInDocumentToBeDeletedAfterSplit]);
-            foreach (PdfControl ctrl in controls)
+            foreach (PdfControl ctrl in controls.Cast<PdfControl>().ToList())
               controls.Remove(ctrl);
             newDocument.Pages[pageInDocumentToBeDeletedAfterSplit].FlattenPage(FlattenFlags.None);
             newDocument.Pages.DeleteAt(pageInDocumentToBeDeletedAfterSplit);
