@@ -9,7 +9,7 @@ using Xunit;
 namespace PDFShared.Tests
 {
     /// <summary>
-    /// Settings, error log and file rules of issue 5; writes into the AppData folder, so it runs
+    /// Settings, error log and file rules; writes into the AppData folder, so it runs
     /// apart from the other tests that use it.
     /// </summary>
     [Collection("AppData")]
