@@ -34,7 +34,7 @@ namespace PDFShared.Classes._Service
                 new TaskSendEmail(processData),
                 new Tasks1.Tasks.TaskSaveAttachments(processData),
                 new TaskSaveExtract(processData),
-                new BitnesProcessor(processData),
+                new MergeTaskProcessor(processData),
                 new SplitTaskProcessor(processData),
                 new TaskMove(processData),
                 new UseTemplateTask(processData),
