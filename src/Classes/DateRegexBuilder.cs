@@ -61,7 +61,7 @@ namespace PDFShared.Classes
                     {
                         monthNumbers.Add(m, i + 1);
                     });
-                // Abbreviations go into their own table, which MonthOfMonthStringToInt4 reads.
+                // Abbreviations go into their own table, which MonthOfAbbreviatedMonthStringToInt reads.
                 cultures.Select(c => c.DateTimeFormat.AbbreviatedMonthNames[i]).ToHashSet().Where(m => !monthAbbNumbers.ContainsKey(m)).ToList().ForEach(
                     m =>
                     {
@@ -413,7 +413,7 @@ namespace PDFShared.Classes
             {
                 // The text is looked up in the abbreviated month table. If it is not found, month
                 // stays 0 and the date is rejected.
-                MonthOfMonthStringToInt4(tempGroups["booleanTextGroupMONTH3"], out month);
+                MonthOfAbbreviatedMonthStringToInt(tempGroups["booleanTextGroupMONTH3"], out month);
             }
             else if (tempGroups.ContainsKey("booleanTextGroupMONTH4"))
             {
@@ -443,7 +443,7 @@ namespace PDFShared.Classes
             }
             return month != 0;
         }
-        private bool MonthOfMonthStringToInt4(string text, out int month)
+        private bool MonthOfAbbreviatedMonthStringToInt(string text, out int month)
         {
             month = 0;
             // Abbreviations in some cultures end with a dot, while the regex alternatives are
