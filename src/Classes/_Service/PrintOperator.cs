@@ -30,8 +30,8 @@ namespace PDFShared.Classes._Service
                 taskData.ErrorMessage = ProcessTaskStrings.Error + EnumDescriptionToStringConverter.GetStringValue(StringSource.View, LogItemLocation.ProcessTask) + installStatusDescr;
                 return false;
             }
-            PerformTask2(taskObjects, taskData, printSettings);
-            // The result comes from the status that PerformTask2 writes, so NoMatch also returns
+            PrintFile(taskObjects, taskData, printSettings);
+            // The result comes from the status that PrintFile writes, so NoMatch also returns
             // false.
             return taskData.ProcessStatus == TaskData.TaskProcessStatus.Success;
         }
@@ -70,22 +70,22 @@ namespace PDFShared.Classes._Service
             return true;
         }
 
-        private static void PerformTask2(TaskObjects aTaskObjects, TaskDataPrint aTaskData, PagePrintSettings aPrintSettings)
+        private static void PrintFile(TaskObjects aTaskObjects, TaskDataPrint aTaskData, PagePrintSettings aPrintSettings)
         {
             try
             {
-                string dummyStr;
+                string errorMsg;
                 string currentPath = aTaskObjects.PDFInfo.CurrentPath.GetFullPath();
-                using (var pdfDocument = PDFDataProvider.Instance.GetDocument(currentPath, out dummyStr))
+                using (var pdfDocument = PDFDataProvider.Instance.GetDocument(currentPath, out errorMsg))
                 {
                     if (pdfDocument == null)
                     {
                         // The provider's own message is used when it gave one. Otherwise a generic
                         // document-loading error is raised.
-                        if (string.IsNullOrEmpty(dummyStr))
+                        if (string.IsNullOrEmpty(errorMsg))
                             throw new Exception(ProcessTaskStrings.ErrorGettingPdfDoc);
                         else
-                            throw new Exception(dummyStr);
+                            throw new Exception(errorMsg);
                     }
 
                     using (var printDocument = new PdfPrintDocument(pdfDocument))
