@@ -56,14 +56,14 @@ namespace PDFShared.Classes._Service {
                 message.Bcc.AddRange(mailBoxBCCAddresses);
             }
 
-            string message2 = EmailHelper.GetTextWithPlaceholdersReplaced(taskSettings.Message, taskObjects);
+            string body = EmailHelper.GetTextWithPlaceholdersReplaced(taskSettings.Message, taskObjects);
 
             BodyBuilder bodyBuilder = new BodyBuilder();
 
             if (!taskSettings.SendHTMLMessage) {
-                bodyBuilder.TextBody = message2;
+                bodyBuilder.TextBody = body;
             } else {
-                bodyBuilder.HtmlBody = message2;
+                bodyBuilder.HtmlBody = body;
                 GetHtmlWithEmbeddedImages(taskSettings, bodyBuilder);
             }
             // Attachments are added in a fixed order: primary, then additional, then secondary.
