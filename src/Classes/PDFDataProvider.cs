@@ -34,7 +34,7 @@ namespace PDFShared.Classes
         #region Caching
 
         Dictionary<string, PDFData> PDFDataDictionary = new Dictionary<string, PDFData>();
-        Queue<string> DocumentPathQueue = new Queue<string>();
+        Queue<string> DocumentKeyQueue = new Queue<string>();
 
         /// <summary>
         /// Reads and caches the FormFields of all Documents and returns true if all the fields of the documents match
@@ -293,32 +293,28 @@ namespace PDFShared.Classes
 
             if (!PDFDataDictionary.ContainsKey(key))
             {
-                DocumentPathQueue.Enqueue(key);
+                DocumentKeyQueue.Enqueue(key);
 
                 // The cache holds at most 50 documents. The oldest entry is evicted first, in
                 // insertion order.
-                if (DocumentPathQueue.Count > 50)
+                if (DocumentKeyQueue.Count > 50)
                 {
                     // The queue holds the dictionary keys as stored, so eviction removes the same
                     // key that was added. Removing a key that is not present does nothing.
-                    string path2 = DocumentPathQueue.Dequeue();
-
-                    PDFDataDictionary.Remove(path2);
+                    PDFDataDictionary.Remove(DocumentKeyQueue.Dequeue());
                 }
 
                 // The total cached content is capped at 1 GiB by evicting the oldest entries. At
                 // least one queued entry is always kept, so a single file larger than the cap can
                 // still be loaded and cached.
-                while (DocumentPathQueue.Count > 1 && PDFDataDictionary.Values.Sum(p => (long)p.FileContent.Length) > 1024L * 1024L * 1024L)
+                while (DocumentKeyQueue.Count > 1 && PDFDataDictionary.Values.Sum(p => (long)p.FileContent.Length) > 1024L * 1024L * 1024L)
                 {
-                    string path2 = DocumentPathQueue.Dequeue();
-
-                    PDFDataDictionary.Remove(path2);
+                    PDFDataDictionary.Remove(DocumentKeyQueue.Dequeue());
                 }
 
                 PDFData data = LoadPDFData(path, out errorMsg);
 
-                // Failed loads are never cached, so the next call retries the file. The path still
+                // Failed loads are never cached, so the next call retries the file. The key still
                 // stays in the queue.
                 if (data != null && string.IsNullOrEmpty(errorMsg))
                 {
