@@ -22,13 +22,13 @@ namespace PDFShared.Tasks1
             {
                 var to = taskObject;
 
-                bool fileWasRenamedAlready(Profile obj) => obj.Tasks.TasksSaveAttachments.Any(x => x.Active);
+                bool hasActiveSaveAttachmentsTask(Profile obj) => obj.Tasks.TasksSaveAttachments.Any(x => x.Active);
 
                 // Attachments are extracted once, up front, and only when some profile in scope
                 // has an active save-attachments task; otherwise every profile sees an empty list.
-                var canOnlyRenameFile = processData.GetProfilesInScope().Any(x => fileWasRenamedAlready(x));
+                var anyProfileSavesAttachments = processData.GetProfilesInScope().Any(x => hasActiveSaveAttachmentsTask(x));
 
-                var fileAttachments = canOnlyRenameFile ? GetAttachments(to) : new List<(string attachmentName, byte[] content)>();
+                var fileAttachments = anyProfileSavesAttachments ? GetAttachments(to) : new List<(string attachmentName, byte[] content)>();
 
                 foreach (var profile in processData.GetProfilesInScope().Where(x => ProcessFailureManager.Instance.GetCanApplyProfile(x)))
                 {
