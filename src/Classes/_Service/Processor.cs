@@ -32,7 +32,7 @@ namespace PDFShared.Classes._Service
                 new TaskCopy(processData),
                 new TaskOCR(processData),
                 new TaskSendEmail(processData),
-                new Tasks1.Tasks.TaskSaveAttachments(processData),
+                new _Task.Tasks.TaskSaveAttachments(processData),
                 new TaskSaveExtract(processData),
                 new MergeTaskProcessor(processData),
                 new SplitTaskProcessor(processData),

@@ -1,7 +1,7 @@
 using PDFShared.Classes;
 using PDFShared.Classes._Service;
 
-namespace PDFShared.Tasks1
+namespace PDFShared.Classes._Service._Task
 {
     public static partial class Tasks
     {

@@ -7,7 +7,7 @@ using Patagames.Pdf.Net.BasicTypes;
 using PDFShared.Classes;
 using PDFShared.Classes._Service;
 
-namespace PDFShared.Tasks1
+namespace PDFShared.Classes._Service._Task
 {
     public static partial class Tasks
     {
