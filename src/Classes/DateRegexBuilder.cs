@@ -208,7 +208,7 @@ namespace PDFShared.Classes
         }
         /// <summary>
         /// Finds every date in the text that passes the rule's date range check. Results are cached
-        /// per text and per date settings.
+        /// per text, date settings and date range check.
         /// </summary>
         public bool TryGetDateTimeFromText(string text, DataExtractionRule rule, out List<(DateTime, string, int)> dates)
         {
@@ -225,11 +225,11 @@ namespace PDFShared.Classes
                 {
                     dateTimeCache.Clear();
                 }
-                // The key pairs the text with the serialized date settings, so changing those
-                // settings misses the cache rather than returning stale results.
-                if (dateTimeCache.ContainsKey((text, JsonConvert.SerializeObject(rule.General.DataType.DateData))))
+                // The key pairs the text with the serialized date settings and date range check, so
+                // changing either misses the cache rather than returning stale results.
+                if (dateTimeCache.ContainsKey((text, JsonConvert.SerializeObject(rule.General.DataType.DateData) + JsonConvert.SerializeObject(rule.Verifications.DateVerification))))
                 {
-                    dates = dateTimeCache[(text, JsonConvert.SerializeObject(rule.General.DataType.DateData))];
+                    dates = dateTimeCache[(text, JsonConvert.SerializeObject(rule.General.DataType.DateData) + JsonConvert.SerializeObject(rule.Verifications.DateVerification))];
                     return dates.Any();
                 }
 
@@ -307,7 +307,7 @@ namespace PDFShared.Classes
                 // call.
                 if (dates.Any())
                 {
-                    dateTimeCache.Add((text, JsonConvert.SerializeObject(rule.General.DataType.DateData)), dates);
+                    dateTimeCache.Add((text, JsonConvert.SerializeObject(rule.General.DataType.DateData) + JsonConvert.SerializeObject(rule.Verifications.DateVerification)), dates);
                 }
                 return dates.Any();
             }
@@ -523,9 +523,9 @@ namespace PDFShared.Classes
             // Replaced in one pass, longest token first: "MMMM" must not become two "MM" groups,
             // and no token is looked for again inside a part already put in.
             input = Regex.Replace(input, "dddd|ddd|dd|d|MMMM|MMM|MM|M|yyyy|yyy|yy|y", token => ConvertPartialPatternToRegex(token.Value));
-            // Dots and commas are trimmed from both ends of the whole pattern, and the result is
-            // wrapped in one named group.
-            return "(?<booleanText>" + input.Trim(new char[] { '.', ',' }) + ")";
+            // Dots and commas are trimmed from both ends of the whole pattern, with the escape of
+            // a trimmed final dot, and the result is wrapped in one named group.
+            return "(?<booleanText>" + input.Trim(new char[] { '.', ',' }).TrimEnd('\\') + ")";
         }
         private string ConvertPartialPatternToRegex(string input)
         {

@@ -33,13 +33,16 @@ namespace PDFShared.Tests
             area.DataDetermination.AreaWidth = 150;
             area.DataDetermination.AreaHeight = 25;
             AddRule(profile, 4, "Order", DataDetermination.DeterminationTypes.Barcode, null);
+            // Two searches for a date in any format over the same text, told apart by their date ranges.
+            AnyDateBetween(AddRule(profile, 5, "Printed", DataDetermination.DeterminationTypes.Keyword, ""), 1, 1);
+            AnyDateBetween(AddRule(profile, 6, "Invoiced", DataDetermination.DeterminationTypes.Keyword, ""), 3, 12);
 
             bool read = Read(profile, out List<DataExtractionResult> results, out string error);
             lists.Items.Remove(format);
             lists.Save();
 
             Assert.True(read, error);
-            Assert.Equal(new[] { "4711", "12.03.2024", "ACME Ltd", "PO-8842" }, results.Select(r => r.Value));
+            Assert.Equal(new[] { "4711", "12.03.2024", "ACME Ltd", "PO-8842", "2024-01-05", "12.03.2024" }, results.Select(r => r.Value));
         }
 
         [Fact]
@@ -63,6 +66,16 @@ namespace PDFShared.Tests
             rule.DataDetermination.Keyword = keyword;
             profile.ExtractionRules.Items.Add(rule);
             return rule;
+        }
+
+        private static void AnyDateBetween(DataExtractionRule rule, int fromMonth, int toMonth)
+        {
+            rule.General.DataType.Type = DataType.Types.Date;
+            rule.General.DataType.DateData.SearchForLocaleDateFormat = false;
+            rule.General.DataType.DateData.SearchForAnyDateFormat = true;
+            rule.Verifications.DateVerification.CheckDateIsBetween = true;
+            rule.Verifications.DateVerification.DateFrom = new System.DateTime(2024, fromMonth, 1);
+            rule.Verifications.DateVerification.DateTo = new System.DateTime(2024, toMonth, 28);
         }
 
         /// <summary>
