@@ -258,10 +258,10 @@ namespace PDFShared.Classes
                     rfs.AddRange(anyDateFormatRegexArr);
                 }
 
-                // Only the Matches calls run in parallel. The results are materialized and then
-                // processed on the calling thread, so usedIndex, tempGroups and dates are not
-                // touched concurrently.
-                foreach (MatchCollection someMatches in rfs.AsParallel().WithExecutionMode(ParallelExecutionMode.ForceParallelism).Select(f => f.Matches(text)).ToList())
+                // Only the Matches calls run in parallel. The results are materialized in the order
+                // of rfs and then processed on the calling thread, so usedIndex, tempGroups and
+                // dates are not touched concurrently, and an earlier format claims an index first.
+                foreach (MatchCollection someMatches in rfs.AsParallel().AsOrdered().WithExecutionMode(ParallelExecutionMode.ForceParallelism).Select(f => f.Matches(text)).ToList())
                 {
                     foreach (Match match in someMatches)
                     {
