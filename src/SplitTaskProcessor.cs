@@ -35,7 +35,7 @@ sealed class SplitTaskProcessor : TaskOperator
             taskObjects.Profile = pi;
 
             // A rejection without an error message still registers the profile for subsequent
-            // operations; a rejection with an error falls through to splitting.
+            // operations; a rejection with an error is reported for each split task below.
             if (!taskObjects.Profile.Filter.IsValidFile(taskObjects.PDFInfo, out error, out _) && string.IsNullOrEmpty(error))
             {
                 processData.AddToProfilesWithSubsequentOperations(taskObjects.Profile);
@@ -48,6 +48,13 @@ sealed class SplitTaskProcessor : TaskOperator
                 bool allSucceeded = true;
 
                 taskObjects.Task = pt;
+
+                // PerformTask records the filter's error for this task, and the file is not split.
+                if (!string.IsNullOrEmpty(error))
+                {
+                    PerformTask(taskObjects, new TaskDataSplit());
+                    continue;
+                }
 
                 var splits = pageSplitter.Process(taskObjects, out string splitError);
 
