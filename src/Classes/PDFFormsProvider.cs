@@ -272,7 +272,7 @@ namespace PDFShared.Classes
             }
             else
             {
-                return string.Format(Strings.UnnecessaryDataFormat, field.Name, field.FieldIndex);
+                return string.Format("{0} ({1})", field.Name, field.FieldIndex);
             }
         }
 
